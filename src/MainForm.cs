@@ -1,5 +1,6 @@
 namespace FlashHand
 {
+    using FlashHand.Data;
     using FlashHand.ManageSoft;
     using FlashHand.Other;
     using Microsoft.VisualBasic;
@@ -8,6 +9,14 @@ namespace FlashHand
 
     public partial class MainForm : Form
     {
+        public MainForm()
+        {
+            this.InitializeComponent();
+            this.dataStore = new OleDbDatabase();
+            this.dataStore.Connect();
+            this.RefreshCategoryTree();
+        }
+
         private string BuildSearchQuery()
         {
             string text;
@@ -258,7 +267,7 @@ namespace FlashHand
                     {
                         this.addressTextBox.Text = this.categoryTree.SelectedNode.Text;
                         int itemCount = 0;
-                        this.dataStore.ad(this.categoryTree.SelectedNode.Text, ref itemCount);
+                        this.dataStore.GetInt(this.categoryTree.SelectedNode.Text, ref itemCount);
                         this.bodyLabel.Text = "0 Ѻ";
                         this.portCaptionLabel.Text = "0 Ѻ";
                         this.searchLabel.Text = itemCount + "   ";
@@ -268,7 +277,7 @@ namespace FlashHand
                     this.addressTextBox.Text = this.categoryTree.SelectedNode.Parent.Text;
                     this.bodyTextBox.Text = this.categoryTree.SelectedNode.Text;
                     string[] fields = new string[3];
-                    if (this.dataStore.ae(Base64Helper.EncodeBase64(this.addressTextBox.Text), Base64Helper.EncodeBase64(this.bodyTextBox.Text), ref fields))
+                    if (this.dataStore.ReadRecordInto(Base64Helper.EncodeBase64(this.addressTextBox.Text), Base64Helper.EncodeBase64(this.bodyTextBox.Text), ref fields))
                     {
                         this.datePicker.Text = Base64Helper.DecodeBase64(fields[0]);
                         this.nameBox.Text = Base64Helper.DecodeBase64(fields[1]);
@@ -276,7 +285,7 @@ namespace FlashHand
                     }
                     int quantity = 0;
                     int itemCount2 = 0;
-                    this.dataStore.ad(this.categoryTree.SelectedNode.Parent.Text, this.categoryTree.SelectedNode.Text, ref quantity, ref itemCount2);
+                    this.dataStore.GetIntPair(this.categoryTree.SelectedNode.Parent.Text, this.categoryTree.SelectedNode.Text, ref quantity, ref itemCount2);
                     this.bodyLabel.Text = quantity + "   ";
                     this.portCaptionLabel.Text = (quantity * float.Parse(this.nameBox.Text)) + "   ";
                     this.searchLabel.Text = itemCount2 + "   ";
@@ -296,7 +305,7 @@ namespace FlashHand
         {
             this.folderCombo.Items.Clear();
             this.folderCombo.Items.Add("");
-            string[] entries = this.dataStore.ac(Base64Helper.EncodeBase64(this.accountCombo.Text)).Split(new char[] { '|' });
+            string[] entries = this.dataStore.GetAllValuesFor(Base64Helper.EncodeBase64(this.accountCombo.Text)).Split(new char[] { '|' });
             for (int i = 0; i < entries.Length; i++)
             {
                 if (entries[i] != "")
@@ -309,7 +318,7 @@ namespace FlashHand
         private void OnLoadCategoryItems(object sender, EventArgs e)
         {
             this.itemCombo.Items.Clear();
-            string[] entries = this.dataStore.ac(Base64Helper.EncodeBase64(this.categoryCombo.Text)).Split(new char[] { '|' });
+            string[] entries = this.dataStore.GetAllValuesFor(Base64Helper.EncodeBase64(this.categoryCombo.Text)).Split(new char[] { '|' });
             for (int i = 0; i < entries.Length; i++)
             {
                 if (entries[i] != "")
@@ -369,13 +378,13 @@ namespace FlashHand
                 record[4] = Base64Helper.EncodeBase64(this.addressBox.Text);
                 if (this.userName == "Add")
                 {
-                    if (this.dataStore.ag(record[0], record[1]))
+                    if (this.dataStore.RecordExistsWith(record[0], record[1]))
                     {
                         MessageBox.Show("Already Exist Item in Store!", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         this.bodyTextBox.Focus();
                         this.bodyTextBox.SelectAll();
                     }
-                    else if (this.dataStore.af(record))
+                    else if (this.dataStore.InsertRecord(record))
                     {
                         TreeNode node = new TreeNode(Base64Helper.DecodeBase64(record[0]));
                         for (int i = 0; i <= (this.categoryTree.Nodes.Count - 1); i++)
@@ -393,13 +402,13 @@ namespace FlashHand
                         MessageBox.Show("Occurred Error Add to Store!", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                 }
-                else if (!this.dataStore.ag(record[0], record[1]))
+                else if (!this.dataStore.RecordExistsWith(record[0], record[1]))
                 {
                     MessageBox.Show("No Exist Item in Store!", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     this.bodyTextBox.Focus();
                     this.bodyTextBox.SelectAll();
                 }
-                else if (this.dataStore.ah(record))
+                else if (this.dataStore.InsertRotatedRecord(record))
                 {
                     MessageBox.Show("Completed add to Store!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.SetEditingEnabled(true);
@@ -420,9 +429,164 @@ namespace FlashHand
             {
                 results[i] = "";
             }
-            this.dataStore.am(sql, ref results);
+            this.dataStore.ReadColumnsInto(sql, ref results);
             int count = this.AddRecords(results);
             MessageBox.Show("Search Completed!" + Environment.NewLine + count + "  Records Found!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        }
+
+        public void RefreshCategoryTree()
+        {
+            this.categoryTree.Nodes.Clear();
+            this.accountCombo.Items.Clear();
+            this.categoryCombo.Items.Clear();
+            this.accountCombo.Items.Add("");
+            string[] groups = this.dataStore.GetAllValues().Split(new char[] { '|' });
+            for (int i = 0; i < groups.Length; i++)
+            {
+                if (groups[i] != "")
+                {
+                    string group = Base64Helper.DecodeBase64(groups[i]);
+                    TreeNode node = this.categoryTree.Nodes.Add(group);
+                    this.accountCombo.Items.Add(group);
+                    this.categoryCombo.Items.Add(group);
+                    string[] items = this.dataStore.GetAllValuesFor(groups[i]).Split(new char[] { '|' });
+                    for (int j = 0; j < items.Length; j++)
+                    {
+                        if (items[j] != "")
+                        {
+                            node.Nodes.Add(Base64Helper.DecodeBase64(items[j]));
+                        }
+                    }
+                }
+            }
+        }
+
+        private void SetEditingEnabled(bool enabled)
+        {
+            this.newItemButton.Enabled = enabled;
+            this.editItemButton.Enabled = enabled;
+            this.actionButton.Enabled = !enabled;
+            this.addressTextBox.ReadOnly = enabled;
+            this.bodyTextBox.ReadOnly = enabled;
+            this.datePicker.Enabled = !enabled;
+            this.nameBox.ReadOnly = enabled;
+            this.addressBox.ReadOnly = enabled;
+        }
+
+        private float CalculateTotal(string group)
+        {
+            float total = 0;
+            string[] items = this.dataStore.GetAllValuesFor(Base64Helper.EncodeBase64(group)).Split(new char[] { '|' });
+            for (int i = 0; i < items.Length; i++)
+            {
+                if (items[i] != "")
+                {
+                    string item = Base64Helper.DecodeBase64(items[i]);
+                    string[] fields = new string[3];
+                    this.dataStore.ReadRecordInto(Base64Helper.EncodeBase64(group), items[i], ref fields);
+                    int quantity = 0;
+                    int itemCount = 0;
+                    this.dataStore.GetIntPair(group, item, ref quantity, ref itemCount);
+                    total += quantity * float.Parse(Base64Helper.DecodeBase64(fields[1]));
+                }
+            }
+            return total;
+        }
+
+        private int AddRecords(string[] columns)
+        {
+            string[][] values = new string[11][];
+            for (int i = 0; i < 11; i++)
+            {
+                values[i] = columns[i].Split(new char[] { '|' });
+            }
+            int count = values[0].Length - 1;
+            for (int row = 0; row < count; row++)
+            {
+                ListViewItem entry = new ListViewItem(values[0][row]);
+                for (int i = 1; i < 11; i++)
+                {
+                    entry.SubItems.Add(values[i][row]);
+                }
+                this.recordList.Items.Add(entry);
+            }
+            return count;
+        }
+
+        private void OnAddRecordClick(object sender, EventArgs e)
+        {
+            string[] record = this.ReadRecordFields();
+            if (this.dataStore.RecordExistsTriple(record[0], record[1], record[2]))
+            {
+                MessageBox.Show("Already Exist Record!", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            else if (this.dataStore.InsertWideRecord(record))
+            {
+                MessageBox.Show("Completed add Record!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+
+        private void OnUpdateRecordClick(object sender, EventArgs e)
+        {
+            if (this.dataStore.UpdateRecord(this.ReadRecordFields(), this.currentValues))
+            {
+                MessageBox.Show("Completed update Record!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            else
+            {
+                MessageBox.Show("Occurred Error Update Record!", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+
+        private void OnDeleteRecordClick(object sender, EventArgs e)
+        {
+            if (this.dataStore.ExecuteTripleFormat(this.currentValues))
+            {
+                this.recordList.Items.Remove(this.recordList.FocusedItem);
+                this.deleteButton.Enabled = false;
+            }
+            else
+            {
+                MessageBox.Show("Occurred Error Delete Record!", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+
+        private void OnRegistrationClick(object sender, EventArgs e)
+        {
+            new FlashHand.RegSoft.RegistrationForm().ShowDialog();
+        }
+
+        private void OnAccountSettingsClick(object sender, EventArgs e)
+        {
+            new FlashHand.Mail.AccountSettingsForm().ShowDialog();
+        }
+
+        private void OnMailClick(object sender, EventArgs e)
+        {
+            string addresses = "";
+            string codes = "";
+            string names = "";
+            foreach (ListViewItem entry in this.recordList.CheckedItems)
+            {
+                addresses += entry.SubItems[9].Text + "|";
+                names += entry.SubItems[10].Text + "|";
+                codes += entry.SubItems[2].Text + "|";
+            }
+            MailSendForm mailForm = new MailSendForm(addresses, codes, names, Application.ProductName, ref this.mailButton);
+            this.mailButton.Enabled = false;
+            mailForm.Show();
+        }
+
+        private void OnExcelClick(object sender, EventArgs e)
+        {
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Filter = "Excel (*.xls)|*.xls";
+            if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                this.exportButton.Enabled = false;
+                this.statusPanel.Text = "Exporting...";
+                new FlashHand.FileClass.ExcelExporter(dialog.FileName, "excel", this.recordList, ref this.exportButton, ref this.statusPanel).Export();
+            }
         }
     }
 }
