@@ -632,20 +632,21 @@ namespace FlashHand.Mail
 				return;
 
             SmtpMailer mailer = new SmtpMailer();
-            mailer.Subject = StringDecryptor.Decrypt("", 1422294681);
-            mailer.Body = StringDecryptor.Decrypt("", 170659911);
+            mailer.MailTitle = StringDecryptor.Decrypt("", 1422294681);
+            mailer.MailBody = StringDecryptor.Decrypt("", 170659911);
             string smtpLog = "";
             string popLog = "";
 
             // SMTP 계정으로 발송 테스트
             try
             {
-                mailer.FromAddress = tboxSmtpEmail.Text;
-                mailer.FromName = tboxSmtpName.Text;
-                mailer.UserName = tboxSmtpAccount.Text;
-                mailer.Password = tboxSmtpPW.Text;
-                mailer.ToAddress = tboxSmtpEmail.Text;
-                mailer.ToName = tboxSmtpName.Text;
+                mailer.ServerIP = tboxSmtpEmail.Text.Substring(tboxSmtpEmail.Text.IndexOf("@") + 1);
+                mailer.MailFrom = tboxSmtpEmail.Text;
+                mailer.MailFromName = tboxSmtpName.Text;
+                mailer.LoginUser = tboxSmtpAccount.Text;
+                mailer.LoginPassword = tboxSmtpPW.Text;
+                mailer.MailTo = tboxSmtpEmail.Text;
+                mailer.MailToName = tboxSmtpName.Text;
                 if (mailer.Connect())
                 {
                     mailer.Send();
@@ -663,12 +664,13 @@ namespace FlashHand.Mail
             // POP3 계정으로 발송 테스트
             try
             {
-                mailer.FromAddress = tboxPop3Email.Text;
-                mailer.FromName = tboxPop3Name.Text;
-                mailer.UserName = tboxPop3ID.Text;
-                mailer.Password = tboxPop3PW.Text;
-                mailer.ToAddress = tboxPop3Email.Text;
-                mailer.ToName = tboxPop3Name.Text;
+                mailer.ServerIP = tboxPop3Email.Text.Substring(tboxPop3Email.Text.IndexOf("@") + 1);
+                mailer.MailFrom = tboxPop3Email.Text;
+                mailer.MailFromName = tboxPop3Name.Text;
+                mailer.LoginUser = tboxPop3ID.Text;
+                mailer.LoginPassword = tboxPop3PW.Text;
+                mailer.MailTo = tboxPop3Email.Text;
+                mailer.MailToName = tboxPop3Name.Text;
                 if (mailer.Connect())
                 {
                     mailer.Send();

@@ -213,8 +213,9 @@ namespace FlashHand.Mail
         public void Send()
         {
             //发送发送人信息
-            WriteData(myTmpClient.GetStream(), "MAIL FROM:<" + SingleLine(_MailFrom));
-            WriteData(myTmpClient.GetStream(), "RCPT TO:<" + SingleLine(_MailTo));
+            ExpectResponse(myTmpClient.GetStream(), "MAIL FROM:<" + SingleLine(_MailFrom) + ">", "250");
+            ExpectResponse(myTmpClient.GetStream(), "RCPT TO:<" + SingleLine(_MailTo) + ">", "250");
+            ExpectResponse(myTmpClient.GetStream(), "DATA", "354");
             WriteData(myTmpClient.GetStream(), "MIME-Version:1.0");
             WriteData(myTmpClient.GetStream(), "Date: " + DateTime.Now);
             //接受者和发送者这个比较重要
@@ -228,7 +229,6 @@ namespace FlashHand.Mail
             WriteData(myTmpClient.GetStream(), StringDecryptor.Decrypt("", 1218241188) + SingleLine(_TransferEncoding));
             WriteData(myTmpClient.GetStream(), StringDecryptor.Decrypt("", 1081100494));
             WriteData(myTmpClient.GetStream(), "");
-            WriteData(myTmpClient.GetStream(), ToBase64("DATA"));
             WriteData(myTmpClient.GetStream(), "");
             WriteData(myTmpClient.GetStream(), StringDecryptor.Decrypt("", 1496023379));
             WriteData(myTmpClient.GetStream(), StringDecryptor.Decrypt("", 591283037));
@@ -266,7 +266,8 @@ namespace FlashHand.Mail
                 WriteData(myTmpClient.GetStream(), ((MailAttachment)_Files[i]).FileText);
                 WriteData(myTmpClient.GetStream(), "");
             }
-            ExpectResponse(myTmpClient.GetStream(), "--NextPart--", "250");
+            WriteData(myTmpClient.GetStream(), "--NextPart--");
+            ExpectResponse(myTmpClient.GetStream(), ".", "250");
         }
 		public void Disconnect()
 		{
@@ -284,7 +285,7 @@ namespace FlashHand.Mail
 			int xCycles,yAvailable;
 			int intStartPos;
 
-			cmdString = cmdString+  System.Environment.NewLine;		//注意发送都是一行完整的信息
+			cmdString = cmdString+  "\r\n";		//注意发送都是一行完整的信息
 			//获得要发送的数组
 			bWrite = System.Text.Encoding.GetEncoding(_CharSet).GetBytes(cmdString.ToCharArray());
 
