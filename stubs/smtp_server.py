@@ -3,7 +3,7 @@
 
 Listens on 127.0.0.1 at PORT, takes AUTH LOGIN after HELO (as many servers do; SmtpMailer
 greets with HELO) without TLS, for the one account USER / PASSWORD only, and stores each
-message it accepts in FOLDER, its envelope first. Runs on Debian's python3-aiosmtpd:
+message it accepts in FOLDER, its envelope first. A client silent for 10 seconds is let go. Runs on Debian's python3-aiosmtpd:
 
     /usr/bin/python3 stubs/smtp_server.py PORT FOLDER USER PASSWORD
 """
@@ -23,6 +23,19 @@ class HeloSMTP(SMTP):
     async def smtp_HELO(self, hostname):
         await super().smtp_HELO(hostname)
         self.session.extended_smtp = True
+
+    # a path closes with '>' (RFC 5321), as strict servers insist
+    @syntax('MAIL FROM: <address>')
+    async def smtp_MAIL(self, arg):
+        if arg and '<' in arg and '>' not in arg:
+            return await self.push('501 5.1.7 Bad address syntax')
+        await super().smtp_MAIL(arg)
+
+    @syntax('RCPT TO: <address>')
+    async def smtp_RCPT(self, arg):
+        if arg and '<' in arg and '>' not in arg:
+            return await self.push('501 5.1.3 Bad address syntax')
+        await super().smtp_RCPT(arg)
 
 
 def authenticator(server, session, envelope, mechanism, auth_data):
@@ -44,7 +57,7 @@ class Store:
 async def main():
     server = await asyncio.get_running_loop().create_server(
         lambda: HeloSMTP(Store(), authenticator=authenticator,
-                         auth_require_tls=False, auth_required=True),
+                         auth_require_tls=False, auth_required=True, timeout=10),
         '127.0.0.1', port)
     await server.serve_forever()
 
