@@ -3,7 +3,8 @@
 
 Listens on 127.0.0.1 at PORT, takes AUTH LOGIN after HELO (as many servers do; SmtpMailer
 greets with HELO) without TLS, for the one account USER / PASSWORD only, and stores each
-message it accepts in FOLDER, its envelope first. A client silent for 10 seconds is let go. Runs on Debian's python3-aiosmtpd:
+message it accepts in FOLDER, its envelope first. A client silent for 10 seconds is let go.
+Runs on Debian's python3-aiosmtpd:
 
     /usr/bin/python3 stubs/smtp_server.py PORT FOLDER USER PASSWORD
 """
