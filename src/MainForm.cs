@@ -476,14 +476,15 @@ namespace FlashHand
         private float CalculateTotal(string group)
         {
             float total = 0;
-            string[] items = this.dataStore.GetAllValuesFor(Base64Helper.EncodeBase64(group)).Split(new char[] { '|' });
+            string encodedGroup = Base64Helper.EncodeBase64(group);
+            string[] items = this.dataStore.GetAllValuesFor(encodedGroup).Split(new char[] { '|' });
             for (int i = 0; i < items.Length; i++)
             {
                 if (items[i] != "")
                 {
                     string item = Base64Helper.DecodeBase64(items[i]);
                     string[] fields = new string[3];
-                    this.dataStore.ReadRecordInto(Base64Helper.EncodeBase64(group), items[i], ref fields);
+                    this.dataStore.ReadRecordInto(encodedGroup, items[i], ref fields);
                     int quantity = 0;
                     int itemCount = 0;
                     this.dataStore.GetIntPair(group, item, ref quantity, ref itemCount);
