@@ -3,6 +3,7 @@
 // through Mono.Data.Sqlite: the Data Source of the connection string names the database file.
 namespace System.Data.OleDb
 {
+    using System.Collections.Generic;
     using System.Data.Common;
     using Mono.Data.Sqlite;
 
@@ -47,6 +48,8 @@ namespace System.Data.OleDb
 
         public string CommandText { get; set; }
 
+        public OleDbParameterCollection Parameters { get; } = new OleDbParameterCollection();
+
         internal OleDbCommand(OleDbConnection connection)
         {
             this.connection = connection;
@@ -56,7 +59,11 @@ namespace System.Data.OleDb
         {
             if (this.connection.Inner == null)
                 throw new InvalidOperationException("The connection is not open.");
-            return new SqliteCommand(this.CommandText, this.connection.Inner);
+            SqliteCommand command = new SqliteCommand(this.CommandText, this.connection.Inner);
+            // OleDb's parameters are positional: each '?' of the statement takes the next value
+            foreach (object value in this.Parameters.Values)
+                command.Parameters.Add(new SqliteParameter { Value = value });
+            return command;
         }
 
         public OleDbDataReader ExecuteReader()
@@ -76,6 +83,21 @@ namespace System.Data.OleDb
             if (value is long)
                 return (int)(long)value;
             return value;
+        }
+    }
+
+    public class OleDbParameterCollection
+    {
+        internal readonly List<object> Values = new List<object>();
+
+        public void AddWithValue(string parameterName, object value)
+        {
+            this.Values.Add(value);
+        }
+
+        public void Clear()
+        {
+            this.Values.Clear();
         }
     }
 

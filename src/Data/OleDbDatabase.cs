@@ -3,6 +3,7 @@ namespace FlashHand.Data
 
     using System;
     using System.Data.OleDb;
+    using System.Text.RegularExpressions;
 
     public class OleDbDatabase
     {
@@ -45,6 +46,23 @@ namespace FlashHand.Data
 
         }
 
+        // The statement with each {n}, and the quotes around it, made a parameter that holds the nth value.
+        private String WithParameters(String statement, params String[] values)
+        {
+
+            cmd.Parameters.Clear();
+
+            return Regex.Replace(statement, @"('?)\{(\d+)\}\1", delegate (Match m)
+            {
+
+                cmd.Parameters.AddWithValue("?", values[int.Parse(m.Groups[2].Value)]);
+
+                return "?";
+
+            });
+
+        }
+
         public String GetTrimmedValue(String key)
         {
 
@@ -55,7 +73,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 217683633), key);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 217683633), key);
 
                 cmd.CommandText = cs;
 
@@ -76,7 +94,8 @@ namespace FlashHand.Data
 
                 System.Windows.Forms.MessageBox.Show(ex.Message);
 
-                dr.Close();
+                if (dr != null)
+                    dr.Close();
 
                 return "";
 
@@ -92,7 +111,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 559023260), value, key);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 559023260), value, key);
 
                 cmd.CommandText = cs;
 
@@ -121,7 +140,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 1607786994), key);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 1607786994), key);
 
                 cmd.CommandText = cs;
 
@@ -142,7 +161,8 @@ namespace FlashHand.Data
 
                 System.Windows.Forms.MessageBox.Show(ex.Message);
 
-                dr.Close();
+                if (dr != null)
+                    dr.Close();
 
                 return "";
 
@@ -158,7 +178,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 554492709), value, key);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 554492709), value, key);
 
                 cmd.CommandText = cs;
 
@@ -187,7 +207,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 359869976), key);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 359869976), key);
 
                 cmd.CommandText = cs;
 
@@ -208,7 +228,8 @@ namespace FlashHand.Data
 
                 System.Windows.Forms.MessageBox.Show(ex.Message);
 
-                dr.Close();
+                if (dr != null)
+                    dr.Close();
 
                 return "";
 
@@ -224,7 +245,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 1171006467), value, key);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 1171006467), value, key);
 
                 cmd.CommandText = cs;
 
@@ -251,7 +272,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 1345004635), argument);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 1345004635), argument);
 
                 cmd.CommandText = cs;
 
@@ -302,6 +323,9 @@ namespace FlashHand.Data
             catch
             {
 
+                if (dr != null)
+                    dr.Close();
+
                 return "";
 
             }
@@ -312,7 +336,7 @@ namespace FlashHand.Data
         {
 
             cmd = conn.CreateCommand();
-            String TableCs = string.Format(StringDecryptor.Decrypt("", 1409806639), name);
+            String TableCs = WithParameters(StringDecryptor.Decrypt("", 1409806639), name);
             cmd.CommandText = TableCs;
             dr = cmd.ExecuteReader();
             if (dr.Read())
@@ -338,7 +362,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 102674004), name);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 102674004), name);
 
                 cmd.CommandText = cs;
 
@@ -359,6 +383,9 @@ namespace FlashHand.Data
             catch
             {
 
+                if (dr != null)
+                    dr.Close();
+
                 return "";
 
             }
@@ -373,13 +400,13 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 1874286527), name, filter);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 1874286527), name, filter);
 
                 cmd.CommandText = cs;
 
                 firstCount = (int)cmd.ExecuteScalar();
 
-                cs = string.Format(StringDecryptor.Decrypt("", 2138698919), name);
+                cs = WithParameters(StringDecryptor.Decrypt("", 2138698919), name);
 
                 cmd.CommandText = cs;
 
@@ -406,7 +433,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 703654660), name);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 703654660), name);
 
                 cmd.CommandText = cs;
 
@@ -433,7 +460,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 269299936), name, filter);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 269299936), name, filter);
 
                 cmd.CommandText = cs;
 
@@ -459,6 +486,9 @@ namespace FlashHand.Data
             catch
             {
 
+                if (dr != null)
+                    dr.Close();
+
                 return false;
             }
 
@@ -472,7 +502,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 1342557259),
+                String cs = WithParameters(StringDecryptor.Decrypt("", 1342557259),
                     sa[0], sa[1], sa[2], sa[3], sa[4]);
 
                 cmd.CommandText = cs;
@@ -502,7 +532,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 94311226),
+                String cs = WithParameters(StringDecryptor.Decrypt("", 94311226),
                     name, value, "", "", "");
 
                 cmd.CommandText = cs;
@@ -528,7 +558,7 @@ namespace FlashHand.Data
         {
 
             cmd = conn.CreateCommand();
-            String TableCs = string.Format(StringDecryptor.Decrypt("", 1198325412), name, value);
+            String TableCs = WithParameters(StringDecryptor.Decrypt("", 1198325412), name, value);
             cmd.CommandText = TableCs;
             dr = cmd.ExecuteReader();
             if (dr.Read())
@@ -552,7 +582,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 1124652926),
+                String cs = WithParameters(StringDecryptor.Decrypt("", 1124652926),
                     sa[2], sa[3], sa[4], sa[0], sa[1]);
 
                 cmd.CommandText = cs;
@@ -580,19 +610,19 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 290512222), second, first);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 290512222), second, first);
 
                 cmd.CommandText = cs;
 
                 cmd.ExecuteNonQuery();
 
-                cs = string.Format(StringDecryptor.Decrypt("", 1344745904), second, first);
+                cs = WithParameters(StringDecryptor.Decrypt("", 1344745904), second, first);
 
                 cmd.CommandText = cs;
 
                 cmd.ExecuteNonQuery();
 
-                cs = string.Format(StringDecryptor.Decrypt("", 1416185734), Other.Base64Helper.DecodeBase64(second), Other.Base64Helper.DecodeBase64(first));
+                cs = WithParameters(StringDecryptor.Decrypt("", 1416185734), Other.Base64Helper.DecodeBase64(second), Other.Base64Helper.DecodeBase64(first));
 
                 cmd.CommandText = cs;
 
@@ -619,13 +649,13 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 236501871), second, first, name);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 236501871), second, first, name);
 
                 cmd.CommandText = cs;
 
                 cmd.ExecuteNonQuery();
 
-                cs = string.Format(StringDecryptor.Decrypt("", 1640386157), Other.Base64Helper.DecodeBase64(second), Other.Base64Helper.DecodeBase64(first), Other.Base64Helper.DecodeBase64(name));
+                cs = WithParameters(StringDecryptor.Decrypt("", 1640386157), Other.Base64Helper.DecodeBase64(second), Other.Base64Helper.DecodeBase64(first), Other.Base64Helper.DecodeBase64(name));
 
                 cmd.CommandText = cs;
 
@@ -652,7 +682,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 1648071121), name);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 1648071121), name);
 
                 cmd.CommandText = cs;
 
@@ -661,7 +691,7 @@ namespace FlashHand.Data
                 if (deleteRelated)
                 {
 
-                    cs = string.Format(StringDecryptor.Decrypt("", 764036546), name);
+                    cs = WithParameters(StringDecryptor.Decrypt("", 764036546), name);
 
                     cmd.CommandText = cs;
 
@@ -672,7 +702,7 @@ namespace FlashHand.Data
                 if (deleteDecoded)
                 {
 
-                    cs = string.Format(StringDecryptor.Decrypt("", 341832474), Other.Base64Helper.DecodeBase64(name));
+                    cs = WithParameters(StringDecryptor.Decrypt("", 341832474), Other.Base64Helper.DecodeBase64(name));
 
                     cmd.CommandText = cs;
 
@@ -701,7 +731,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 1603709807), name, value);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 1603709807), name, value);
 
                 cmd.CommandText = cs;
 
@@ -710,7 +740,7 @@ namespace FlashHand.Data
                 if (saveDecoded)
                 {
 
-                    cs = string.Format(StringDecryptor.Decrypt("", 866149114), Other.Base64Helper.DecodeBase64(name), Other.Base64Helper.DecodeBase64(value));
+                    cs = WithParameters(StringDecryptor.Decrypt("", 866149114), Other.Base64Helper.DecodeBase64(name), Other.Base64Helper.DecodeBase64(value));
 
                     cmd.CommandText = cs;
 
@@ -781,7 +811,8 @@ namespace FlashHand.Data
 
                 System.Windows.Forms.MessageBox.Show(ex.Message);
 
-                dr.Close();
+                if (dr != null)
+                    dr.Close();
 
                 return false;
 
@@ -797,7 +828,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 1503650944),
+                String cs = WithParameters(StringDecryptor.Decrypt("", 1503650944),
                     sa[0], sa[1], sa[2], sa[3], sa[4], sa[5], sa[6], sa[7], sa[8], sa[9], sa[10]);
 
                 cmd.CommandText = cs;
@@ -823,7 +854,7 @@ namespace FlashHand.Data
         {
 
             cmd = conn.CreateCommand();
-            String TableCs = string.Format(StringDecryptor.Decrypt("", 1382700697), name, second, third);
+            String TableCs = WithParameters(StringDecryptor.Decrypt("", 1382700697), name, second, third);
             cmd.CommandText = TableCs;
             dr = cmd.ExecuteReader();
             if (dr.Read())
@@ -847,7 +878,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 1487694299),
+                String cs = WithParameters(StringDecryptor.Decrypt("", 1487694299),
                     sa[0], sa[1], sa[2], sa[3], sa[4], sa[5], sa[6], sa[7], sa[8], sa[9], sa[10], oa[0], oa[1], oa[2]);
 
                 cmd.CommandText = cs;
@@ -875,7 +906,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 1973744210),
+                String cs = WithParameters(StringDecryptor.Decrypt("", 1973744210),
                     sa[3], sa[4], sa[5], sa[6], sa[7], sa[8], sa[9], sa[10], sa[0], sa[1], sa[2]);
 
                 cmd.CommandText = cs;
@@ -905,7 +936,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 2076302548), sa[0], sa[1], sa[2]);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 2076302548), sa[0], sa[1], sa[2]);
 
                 cmd.CommandText = cs;
 
@@ -956,6 +987,9 @@ namespace FlashHand.Data
             catch
             {
 
+                if (dr != null)
+                    dr.Close();
+
                 return "";
 
             }
@@ -972,7 +1006,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 645770093), filter);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 645770093), filter);
 
                 cmd.CommandText = cs;
 
@@ -993,6 +1027,9 @@ namespace FlashHand.Data
 
             catch
             {
+
+                if (dr != null)
+                    dr.Close();
 
                 return "";
 
@@ -1034,7 +1071,8 @@ namespace FlashHand.Data
             catch (Exception ex)
             {
 
-                dr.Close();
+                if (dr != null)
+                    dr.Close();
 
                 System.Windows.Forms.MessageBox.Show(ex.Message, StringDecryptor.Decrypt("", 1428650980), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 
@@ -1107,7 +1145,8 @@ namespace FlashHand.Data
             catch (Exception ex)
             {
 
-                dr.Close();
+                if (dr != null)
+                    dr.Close();
 
                 System.Windows.Forms.MessageBox.Show(ex.Message, StringDecryptor.Decrypt("", 981238458), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 
@@ -1129,7 +1168,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 207983137), name);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 207983137), name);
 
                 cmd.CommandText = cs;
 
@@ -1147,7 +1186,7 @@ namespace FlashHand.Data
 
                     cs = cs + StringDecryptor.Decrypt("", 405274908) + link;
 
-                cs += string.Format(StringDecryptor.Decrypt("", 1082088483), id);
+                cs += WithParameters(StringDecryptor.Decrypt("", 1082088483), id);
 
                 cmd.CommandText = cs;
 
@@ -1182,7 +1221,8 @@ namespace FlashHand.Data
 
             }
 
-            dr.Close();
+            if (dr != null)
+                dr.Close();
 
             return sa;
 
@@ -1213,7 +1253,7 @@ namespace FlashHand.Data
 
                     dr.Close();
 
-                    cs = string.Format(StringDecryptor.Decrypt("", 730219439), target, Other.Base64Helper.EncodeBase64(first), Other.Base64Helper.EncodeBase64(second));
+                    cs = WithParameters(StringDecryptor.Decrypt("", 730219439), target, Other.Base64Helper.EncodeBase64(first), Other.Base64Helper.EncodeBase64(second));
 
                     cmd.CommandText = cs;
 
@@ -1231,7 +1271,8 @@ namespace FlashHand.Data
 
             }
 
-            dr.Close();
+            if (dr != null)
+                dr.Close();
 
             return updated;
 
@@ -1249,21 +1290,23 @@ namespace FlashHand.Data
 
                 String pattern = StringDecryptor.Decrypt("", 1470601855);
 
-                String stamp = prefix + string.Format(pattern,
-                    DateTime.Now.Year.ToString(),
-                    DateTime.Now.Month.ToString(),
-                    DateTime.Now.Day.ToString(),
-                    DateTime.Now.Hour.ToString(),
-                    DateTime.Now.Minute.ToString(),
-                    DateTime.Now.Second.ToString());
+                DateTime now = DateTime.Now;
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 1157134993), first, second, Other.Base64Helper.EncodeBase64(stamp));
+                String stamp = prefix + string.Format(pattern,
+                    now.Year.ToString(),
+                    now.Month.ToString(),
+                    now.Day.ToString(),
+                    now.Hour.ToString(),
+                    now.Minute.ToString(),
+                    now.Second.ToString());
+
+                String cs = WithParameters(StringDecryptor.Decrypt("", 1157134993), first, second, Other.Base64Helper.EncodeBase64(stamp));
 
                 cmd.CommandText = cs;
 
                 cmd.ExecuteNonQuery();
 
-                cs = string.Format(StringDecryptor.Decrypt("", 1078757291), stamp);
+                cs = WithParameters(StringDecryptor.Decrypt("", 1078757291), stamp);
 
                 cmd.CommandText = cs;
 
@@ -1289,7 +1332,7 @@ namespace FlashHand.Data
 
             cmd = conn.CreateCommand();
 
-            String TableCs = string.Format(StringDecryptor.Decrypt("", 2074912027), name);
+            String TableCs = WithParameters(StringDecryptor.Decrypt("", 2074912027), name);
             cmd.CommandText = TableCs;
 
             dr = cmd.ExecuteReader();
@@ -1338,7 +1381,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 2006534443), second, first);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 2006534443), second, first);
 
                 cmd.CommandText = cs;
 
@@ -1393,7 +1436,8 @@ namespace FlashHand.Data
 
                 System.Windows.Forms.MessageBox.Show(ex.Message);
 
-                dr.Close();
+                if (dr != null)
+                    dr.Close();
 
                 return "";
 
@@ -1443,7 +1487,8 @@ namespace FlashHand.Data
 
                 System.Windows.Forms.MessageBox.Show(ex.Message);
 
-                dr.Close();
+                if (dr != null)
+                    dr.Close();
 
                 return "";
 
@@ -1461,7 +1506,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 1210347966), name);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 1210347966), name);
 
                 cmd.CommandText = cs;
 
@@ -1473,13 +1518,13 @@ namespace FlashHand.Data
 
                 dr.Close();
 
-                cs = string.Format(StringDecryptor.Decrypt("", 140476583), name);
+                cs = WithParameters(StringDecryptor.Decrypt("", 140476583), name);
 
                 cmd.CommandText = cs;
 
                 cmd.ExecuteNonQuery();
 
-                cs = string.Format(StringDecryptor.Decrypt("", 1391559063), related);
+                cs = WithParameters(StringDecryptor.Decrypt("", 1391559063), related);
 
                 cmd.CommandText = cs;
 
@@ -1494,7 +1539,8 @@ namespace FlashHand.Data
 
                 System.Windows.Forms.MessageBox.Show(ex.Message);
 
-                dr.Close();
+                if (dr != null)
+                    dr.Close();
 
                 return false;
 
@@ -1512,7 +1558,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 1507151615), name);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 1507151615), name);
 
                 cmd.CommandText = cs;
 
@@ -1533,7 +1579,8 @@ namespace FlashHand.Data
 
                 System.Windows.Forms.MessageBox.Show(ex.Message);
 
-                dr.Close();
+                if (dr != null)
+                    dr.Close();
 
                 return "";
 
@@ -1549,7 +1596,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 1175324572), value, key);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 1175324572), value, key);
 
                 cmd.CommandText = cs;
 
@@ -1611,7 +1658,7 @@ namespace FlashHand.Data
 
                 cmd = conn.CreateCommand();
 
-                String cs = string.Format(StringDecryptor.Decrypt("", 61782988), id);
+                String cs = WithParameters(StringDecryptor.Decrypt("", 61782988), id);
 
                 cmd.CommandText = cs;
 
@@ -1632,7 +1679,8 @@ namespace FlashHand.Data
 
                 System.Windows.Forms.MessageBox.Show(ex.Message);
 
-                dr.Close();
+                if (dr != null)
+                    dr.Close();
 
                 return "";
 
@@ -1932,6 +1980,8 @@ namespace FlashHand.Data
             {
 
                 System.Windows.Forms.MessageBox.Show(ex.Message, StringDecryptor.Decrypt("", 1834681875));
+
+                count = -1;
 
             }
 
