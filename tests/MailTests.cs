@@ -46,7 +46,7 @@ namespace FlashHand.Tests
         public void SendDeliversTheMessageWithItsAttachment()
         {
             string file = Path.Combine(Path.GetTempPath(), "flashhand-report.txt");
-            File.WriteAllText(file, "attached report");
+            File.WriteAllText(file, new string('r', 1000));
             SmtpMailer mailer = Mailer("secret");
             mailer.MailFrom = "shop@localhost";
             mailer.MailFromName = "Shop";
@@ -64,7 +64,8 @@ namespace FlashHand.Tests
             Assert.Contains("To: Ann <ann@localhost>", message);
             Assert.Contains("Your order is on its way.", message);
             Assert.Contains("filename=flashhand-report.txt", message);
-            Assert.Contains(Convert.ToBase64String(File.ReadAllBytes(file)), message);
+            // in lines of 76 characters
+            Assert.Contains(Convert.ToBase64String(File.ReadAllBytes(file), Base64FormattingOptions.InsertLineBreaks) + "\r\n", message);
         }
 
         private static AccountSettingsForm Settings(string email, string account, string password)
@@ -86,6 +87,9 @@ namespace FlashHand.Tests
         {
             AccountSettingsForm form = Settings("tester@localhost", "tester", "");
             Assert.Equal("tester", Forms.Get<TextBox>(form, "tboxSmtpName").Text);
+            // the address type that it loads (none saved: the first) is shown in its own list
+            Forms.Dialogs(form.Show);
+            Assert.Equal("email@gmail.com", Forms.Get<ComboBox>(form, "cboxSmtpAddressType").Text);
             Assert.Equal(new[] { "MessageBoxForm|오류 메세지|계정 관리 항목에 모두 값을 넣어 주세요." },
                 Forms.Dialogs(() => Forms.Call(form, "btnTest_Click", null, EventArgs.Empty)));
 

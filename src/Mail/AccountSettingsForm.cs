@@ -618,8 +618,8 @@ namespace FlashHand.Mail
 			if (a == "") a = "email@gmail.com";
 			if (b == "") b = "110";
 			if (c == "") c = "POP3(110)";
-			cboxPop3Ports.Text = a;
-			cboxSmtpAddressType.Text = b;
+			cboxPop3Ports.Text = b;
+			cboxSmtpAddressType.Text = a;
 			cboxSmtpPorts.Text = c;
 		}
 

@@ -239,7 +239,7 @@ namespace FlashHand.Mail
                 WriteData(myTmpClient.GetStream(), StringDecryptor.Decrypt("", 118827500) + SingleLine(_CharSet));
                 WriteData(myTmpClient.GetStream(), StringDecryptor.Decrypt("", 896657107) + SingleLine(_TransferEncoding));
                 WriteData(myTmpClient.GetStream(), "");
-                WriteData(myTmpClient.GetStream(), _MailBody);
+                WriteData(myTmpClient.GetStream(), DotStuffed(_MailBody));
                 WriteData(myTmpClient.GetStream(), "");
                 WriteData(myTmpClient.GetStream(), StringDecryptor.Decrypt("", 186863891));
                 WriteData(myTmpClient.GetStream(), "");
@@ -250,7 +250,7 @@ namespace FlashHand.Mail
                 WriteData(myTmpClient.GetStream(), StringDecryptor.Decrypt("", 1721719918) + SingleLine(_CharSet));
                 WriteData(myTmpClient.GetStream(), StringDecryptor.Decrypt("", 1670054034) + SingleLine(_TransferEncoding));
                 WriteData(myTmpClient.GetStream(), "");
-                WriteData(myTmpClient.GetStream(), _MailHtmlBody);
+                WriteData(myTmpClient.GetStream(), DotStuffed(_MailHtmlBody));
                 WriteData(myTmpClient.GetStream(), "");
                 WriteData(myTmpClient.GetStream(), StringDecryptor.Decrypt("", 1071054620));
                 WriteData(myTmpClient.GetStream(), "");
@@ -263,7 +263,10 @@ namespace FlashHand.Mail
                 WriteData(myTmpClient.GetStream(), "Content-Transfer-Encoding: base64");
                 WriteData(myTmpClient.GetStream(), "Content-Disposition: attachment;filename=" + SingleLine(((MailAttachment)_Files[i]).FileName) + "");
                 WriteData(myTmpClient.GetStream(), "");
-                WriteData(myTmpClient.GetStream(), ((MailAttachment)_Files[i]).FileText);
+                //base64 行不超过 76 个字符
+                string fileText = ((MailAttachment)_Files[i]).FileText;
+                for (int start = 0; start < fileText.Length; start += 76)
+                    WriteData(myTmpClient.GetStream(), fileText.Substring(start, Math.Min(76, fileText.Length - start)));
                 WriteData(myTmpClient.GetStream(), "");
             }
             WriteData(myTmpClient.GetStream(), "--NextPart--");
@@ -329,7 +332,7 @@ namespace FlashHand.Mail
 			lineByte=new Byte[1024];
 			readByte = networkStream.Read(lineByte,0,lineByte.Length);
 			if(readByte>0)
-				lineString = System.Text.Encoding.Default.GetString(lineByte);
+				lineString = System.Text.Encoding.Default.GetString(lineByte,0,readByte);
 			return lineString;
 		}
 		//发送接受和判断
@@ -369,6 +372,11 @@ namespace FlashHand.Mail
 			}
 
 			return DataString;
+		}
+		//以 . 开头的行前再加一个 .，免得被当作数据的结尾
+		private static string DotStuffed(string value)
+		{
+			return System.Text.RegularExpressions.Regex.Replace(value, "(?m)^\\.", "..");
 		}
 		//命令和信头的值只占一行
 		private static string SingleLine(string value)
