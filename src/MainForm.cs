@@ -66,7 +66,7 @@ namespace FlashHand
                     string fieldClause;
                     if (this.unreadRadio.Checked)
                     {
-                        fieldClause = " tbItems.ltemNumber = ";
+                        fieldClause = " tbItems.ItemNumber = ";
                     }
                     else if (this.importantRadio.Checked)
                     {
@@ -110,11 +110,15 @@ namespace FlashHand
                         text = string.Concat(whereParts);
                     }
                 }
+                // the sort options change the field of the WHERE clause, not the columns selected
+                int where = text.IndexOf(" WHERE");
+                string select = text.Substring(0, where);
+                text = text.Substring(where);
                 if (this.descendingRadio.Checked)
                 {
                     if (this.weeklyRadio.Checked)
                     {
-                        text = text.Replace("tbItems.ltemNumber", "tbItems.Category1");
+                        text = text.Replace("tbItems.ItemNumber", "tbItems.Category1");
                     }
                     else
                     {
@@ -129,6 +133,7 @@ namespace FlashHand
                 {
                     text = text.Replace("tbItems.SupplierItemDesp", "tbItems.Supplier");
                 }
+                text = select + text;
             }
             return (text + " ORDER BY tbItems.ItemNumber");
         }

@@ -118,10 +118,11 @@ namespace FlashHand
             }
            
             String[] rtnAry = new String[72];
+			XmlTextReader xr = null;
 			
 			try
 			{
-				XmlTextReader xr = new XmlTextReader(this.fileName);
+				xr = new XmlTextReader(this.fileName);
 				xr.XmlResolver = null;
 				while (xr.Read()) 
 				{
@@ -547,6 +548,8 @@ namespace FlashHand
 			}
 			catch
 			{
+				if (xr != null)
+					xr.Close();
 			}
 			
 			String[] outputs=rtnAry;
@@ -568,10 +571,12 @@ namespace FlashHand
         {
             long profiler = Profile.OnEntry(151);
             Boolean b;
+            XmlTextWriter xw = null;
 
             try
             {
-                XmlTextWriter xw=new XmlTextWriter(this.fileName,System.Text.Encoding.UTF8);
+                float fileSize = float.Parse(fields[5]);
+                xw=new XmlTextWriter(this.fileName,System.Text.Encoding.UTF8);
                 xw.Formatting = Formatting.Indented;
                 xw.WriteStartDocument();
                 xw.WriteStartElement(String.Intern(StringDecryptor.Decrypt("SYSTEM", 1494398218)));
@@ -640,8 +645,8 @@ namespace FlashHand
                 xw.WriteElementString(String.Intern(StringDecryptor.Decrypt("breadcrumitem", 1476318729)), ("W_Headertop"));
                 xw.WriteElementString(String.Intern(StringDecryptor.Decrypt("systemami", 1979664288)), ("MY ACCOUNT"));
                 xw.WriteElementString(String.Intern(StringDecryptor.Decrypt("fsizebyte", 1556507262)), fields[5]);
-                xw.WriteElementString(String.Intern(StringDecryptor.Decrypt("fsizekb", 1743311179)), System.Math.Round((float.Parse(fields[5])/1024),2).ToString());
-                xw.WriteElementString(String.Intern(StringDecryptor.Decrypt("fsizemb", 1806868027)), System.Math.Round((float.Parse(fields[5])/1024/1024),2).ToString());
+                xw.WriteElementString(String.Intern(StringDecryptor.Decrypt("fsizekb", 1743311179)), System.Math.Round((fileSize/1024),2).ToString());
+                xw.WriteElementString(String.Intern(StringDecryptor.Decrypt("fsizemb", 1806868027)), System.Math.Round((fileSize/1024/1024),2).ToString());
                 xw.WriteEndElement();
                 
                 xw.WriteStartElement(String.Intern(StringDecryptor.Decrypt("authenticate", 1917869720)));
@@ -699,6 +704,8 @@ namespace FlashHand
             }
             catch
             {
+                if (xw != null)
+                    xw.Close();
                 b = false;
             }
             bool outputb=b;

@@ -36,15 +36,15 @@ namespace FlashHand.Tests
         public void SearchQueryFiltersOnTheCategoriesWithTheirQuotesDoubled()
         {
             Assert.Equal(Select + Order, this.Query("", "", ""));
-            // with any filter and neither descending nor weekly, SupplierItemDesp reads Supplier
-            string select = Select.Replace("tbItems.SupplierItemDesp", "tbItems.Supplier");
-            Assert.Equal(select + " WHERE     tbItems.Category2 = 'Hand tools' " + Order, this.Query("", "Hand tools", ""));
-            Assert.Equal(select + " WHERE     tbItems.Category1 = 'Bob''s' " + " AND tbItems.Category2 = 'Hand tools' " + Order,
+            // the sort options leave the columns selected as they are
+            Assert.Equal(Select + " WHERE     tbItems.Category2 = 'Hand tools' " + Order, this.Query("", "Hand tools", ""));
+            Assert.Equal(Select + " WHERE     tbItems.Category1 = 'Bob''s' " + " AND tbItems.Category2 = 'Hand tools' " + Order,
                 this.Query("Bob's", "Hand tools", ""));
         }
 
         [Theory]
         [InlineData("unreadRadio", true, true, " WHERE tbItems.Category1 = 'o''k' ")]
+        [InlineData("unreadRadio", false, false, " WHERE tbItems.ItemNumber = 'o''k' ")]
         [InlineData("importantRadio", true, false, " WHERE tbItems.Category2 = 'o''k' ")]
         [InlineData("archivedRadio", false, true, " WHERE tbItems.Supplier = 'o''k' ")]
         [InlineData("dailyRadio", false, false, " WHERE tbItems.Model = 'o''k' ")]

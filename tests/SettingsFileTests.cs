@@ -73,8 +73,11 @@ namespace FlashHand.Tests
             xml.Load(file);
             Assert.Null(xml.SelectSingleNode("//taxandno"));
 
+            // a size that is no number leaves the file as it was
+            string saved = File.ReadAllText(file);
             fields[5] = "big";
-            Assert.False(new SettingsFile(TempFile()).WriteFields(fields, start, end));
+            Assert.False(new SettingsFile(file).WriteFields(fields, start, end));
+            Assert.Equal(saved, File.ReadAllText(file));
         }
 
         [Fact]

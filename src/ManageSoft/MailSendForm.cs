@@ -335,6 +335,7 @@ namespace FlashHand.ManageSoft
 		{
 			long profTimeMain190 = XenoCode.User.Profile.Profile.OnEntry(190);
 			b_MMS.Enabled = true;
+			db.Disconnect();
 			XenoCode.User.Profile.Profile.OnExit(profTimeMain190);
 		}
 

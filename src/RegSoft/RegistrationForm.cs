@@ -197,9 +197,11 @@ namespace FlashHand.RegSoft
         /// </summary>
         private void SubBut_Click(object sender, System.EventArgs e)
         {
-            mylink.ExecutePair(Base64Helper.EncodeBase64(NewAddText.Text), "update timeconfig set password=? where Id=11");
-            System.Windows.Forms.MessageBox.Show("修改地址成功！","提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
-            this.Close();
+            if (mylink.ExecutePair(Base64Helper.EncodeBase64(NewAddText.Text), "update timeconfig set password=? where Id=11"))
+            {
+                System.Windows.Forms.MessageBox.Show("修改地址成功！","提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
+                this.Close();
+            }
         }
 
         /// <summary>
