@@ -5,7 +5,7 @@ namespace FlashHand
         private System.ComponentModel.IContainer components = null;
         private FlashHand.Data.OleDbDatabase dataStore;
         private FlashHand.Login.NoticeForm loginForm;
-        private string userName;
+        private string editMode;
         private string[] currentValues = new string[3];
         private bool isBusy;
 
@@ -16,49 +16,49 @@ namespace FlashHand
         private System.Windows.Forms.MenuItem accountMenuItem;
         private System.Windows.Forms.TreeView categoryTree;
         private System.Windows.Forms.ContextMenu treeMenu;
-        private System.Windows.Forms.MenuItem folderRenameItem;
-        private System.Windows.Forms.MenuItem folderPropertiesItem;
-        private System.Windows.Forms.MenuItem folderRefreshItem;
-        private System.Windows.Forms.MenuItem folderMoveItem;
+        private System.Windows.Forms.MenuItem renameMenuItem;
+        private System.Windows.Forms.MenuItem editItemMenuItem;
+        private System.Windows.Forms.MenuItem refreshMenuItem;
+        private System.Windows.Forms.MenuItem deleteMenuItem;
         private System.Windows.Forms.Button addGroupButton;
         private System.Windows.Forms.Button refreshButton;
         private System.Windows.Forms.GroupBox itemGroupBox;
         private System.Windows.Forms.Label groupLabel;
-        private System.Windows.Forms.TextBox addressTextBox;
+        private System.Windows.Forms.TextBox groupTextBox;
         private System.Windows.Forms.Label itemNoLabel;
-        private System.Windows.Forms.TextBox bodyTextBox;
+        private System.Windows.Forms.TextBox itemNoTextBox;
         private System.Windows.Forms.Label dateLabel;
         private System.Windows.Forms.DateTimePicker datePicker;
         private System.Windows.Forms.Label costLabel;
-        private System.Windows.Forms.TextBox nameBox;
+        private System.Windows.Forms.TextBox costPriceTextBox;
         private System.Windows.Forms.Label remarkLabel;
-        private System.Windows.Forms.TextBox addressBox;
+        private System.Windows.Forms.TextBox remarkTextBox;
         private System.Windows.Forms.Button newItemButton;
         private System.Windows.Forms.Button editItemButton;
-        private System.Windows.Forms.Button actionButton;
+        private System.Windows.Forms.Button saveButton;
         private System.Windows.Forms.GroupBox figuresGroupBox;
         private System.Windows.Forms.Label quantityLabel;
-        private System.Windows.Forms.Label bodyLabel;
+        private System.Windows.Forms.Label quantityFigureLabel;
         private System.Windows.Forms.Label valueLabel;
-        private System.Windows.Forms.Label portCaptionLabel;
+        private System.Windows.Forms.Label valueFigureLabel;
         private System.Windows.Forms.Label itemsLabel;
-        private System.Windows.Forms.Label searchLabel;
+        private System.Windows.Forms.Label itemsFigureLabel;
         private System.Windows.Forms.Label totalLabel;
-        private System.Windows.Forms.Label encryptionCaptionLabel;
+        private System.Windows.Forms.Label groupValueFigureLabel;
         private System.Windows.Forms.GroupBox searchGroupBox;
-        private System.Windows.Forms.ComboBox accountCombo;
-        private System.Windows.Forms.ComboBox folderCombo;
-        private System.Windows.Forms.TextBox filterTextBox;
+        private System.Windows.Forms.ComboBox category1Combo;
+        private System.Windows.Forms.ComboBox category2Combo;
+        private System.Windows.Forms.TextBox searchKeywordTextBox;
         private System.Windows.Forms.Button searchButton;
         private System.Windows.Forms.GroupBox fieldGroupBox;
-        private System.Windows.Forms.RadioButton unreadRadio;
-        private System.Windows.Forms.RadioButton importantRadio;
-        private System.Windows.Forms.RadioButton archivedRadio;
-        private System.Windows.Forms.RadioButton markedRadio;
-        private System.Windows.Forms.RadioButton dailyRadio;
-        private System.Windows.Forms.RadioButton sortByNameRadio;
-        private System.Windows.Forms.RadioButton flaggedRadio;
-        private System.Windows.Forms.RadioButton allRadio;
+        private System.Windows.Forms.RadioButton itemNoRadio;
+        private System.Windows.Forms.RadioButton descriptionRadio;
+        private System.Windows.Forms.RadioButton supplierItemNoRadio;
+        private System.Windows.Forms.RadioButton supplierItemRadio;
+        private System.Windows.Forms.RadioButton modelRadio;
+        private System.Windows.Forms.RadioButton brandRadio;
+        private System.Windows.Forms.RadioButton supplierRadio;
+        private System.Windows.Forms.RadioButton labelRadio;
         private System.Windows.Forms.RadioButton memoRadio;
         private System.Windows.Forms.Panel orderPanel;
         private System.Windows.Forms.RadioButton ascendingRadio;
@@ -70,13 +70,13 @@ namespace FlashHand
         private System.Windows.Forms.GroupBox recordGroupBox;
         private System.Windows.Forms.ComboBox categoryCombo;
         private System.Windows.Forms.ComboBox itemCombo;
-        private System.Windows.Forms.TextBox notesTextBox;
+        private System.Windows.Forms.TextBox codeTextBox;
         private System.Windows.Forms.TextBox titleTextBox;
         private System.Windows.Forms.TextBox companyTextBox;
-        private System.Windows.Forms.TextBox phoneBox;
-        private System.Windows.Forms.TextBox keywordTextBox;
-        private System.Windows.Forms.DateTimePicker toDatePicker;
         private System.Windows.Forms.TextBox phoneTextBox;
+        private System.Windows.Forms.TextBox keywordTextBox;
+        private System.Windows.Forms.DateTimePicker recordDatePicker;
+        private System.Windows.Forms.TextBox mobileTextBox;
         private System.Windows.Forms.TextBox emailTextBox;
         private System.Windows.Forms.TextBox nameTextBox;
         private System.Windows.Forms.Button addRecordButton;
@@ -105,49 +105,49 @@ namespace FlashHand
             this.accountMenuItem = new System.Windows.Forms.MenuItem();
             this.categoryTree = new System.Windows.Forms.TreeView();
             this.treeMenu = new System.Windows.Forms.ContextMenu();
-            this.folderRenameItem = new System.Windows.Forms.MenuItem();
-            this.folderPropertiesItem = new System.Windows.Forms.MenuItem();
-            this.folderRefreshItem = new System.Windows.Forms.MenuItem();
-            this.folderMoveItem = new System.Windows.Forms.MenuItem();
+            this.renameMenuItem = new System.Windows.Forms.MenuItem();
+            this.editItemMenuItem = new System.Windows.Forms.MenuItem();
+            this.refreshMenuItem = new System.Windows.Forms.MenuItem();
+            this.deleteMenuItem = new System.Windows.Forms.MenuItem();
             this.addGroupButton = new System.Windows.Forms.Button();
             this.refreshButton = new System.Windows.Forms.Button();
             this.itemGroupBox = new System.Windows.Forms.GroupBox();
             this.groupLabel = new System.Windows.Forms.Label();
-            this.addressTextBox = new System.Windows.Forms.TextBox();
+            this.groupTextBox = new System.Windows.Forms.TextBox();
             this.itemNoLabel = new System.Windows.Forms.Label();
-            this.bodyTextBox = new System.Windows.Forms.TextBox();
+            this.itemNoTextBox = new System.Windows.Forms.TextBox();
             this.dateLabel = new System.Windows.Forms.Label();
             this.datePicker = new System.Windows.Forms.DateTimePicker();
             this.costLabel = new System.Windows.Forms.Label();
-            this.nameBox = new System.Windows.Forms.TextBox();
+            this.costPriceTextBox = new System.Windows.Forms.TextBox();
             this.remarkLabel = new System.Windows.Forms.Label();
-            this.addressBox = new System.Windows.Forms.TextBox();
+            this.remarkTextBox = new System.Windows.Forms.TextBox();
             this.newItemButton = new System.Windows.Forms.Button();
             this.editItemButton = new System.Windows.Forms.Button();
-            this.actionButton = new System.Windows.Forms.Button();
+            this.saveButton = new System.Windows.Forms.Button();
             this.figuresGroupBox = new System.Windows.Forms.GroupBox();
             this.quantityLabel = new System.Windows.Forms.Label();
-            this.bodyLabel = new System.Windows.Forms.Label();
+            this.quantityFigureLabel = new System.Windows.Forms.Label();
             this.valueLabel = new System.Windows.Forms.Label();
-            this.portCaptionLabel = new System.Windows.Forms.Label();
+            this.valueFigureLabel = new System.Windows.Forms.Label();
             this.itemsLabel = new System.Windows.Forms.Label();
-            this.searchLabel = new System.Windows.Forms.Label();
+            this.itemsFigureLabel = new System.Windows.Forms.Label();
             this.totalLabel = new System.Windows.Forms.Label();
-            this.encryptionCaptionLabel = new System.Windows.Forms.Label();
+            this.groupValueFigureLabel = new System.Windows.Forms.Label();
             this.searchGroupBox = new System.Windows.Forms.GroupBox();
-            this.accountCombo = new System.Windows.Forms.ComboBox();
-            this.folderCombo = new System.Windows.Forms.ComboBox();
-            this.filterTextBox = new System.Windows.Forms.TextBox();
+            this.category1Combo = new System.Windows.Forms.ComboBox();
+            this.category2Combo = new System.Windows.Forms.ComboBox();
+            this.searchKeywordTextBox = new System.Windows.Forms.TextBox();
             this.searchButton = new System.Windows.Forms.Button();
             this.fieldGroupBox = new System.Windows.Forms.GroupBox();
-            this.unreadRadio = new System.Windows.Forms.RadioButton();
-            this.importantRadio = new System.Windows.Forms.RadioButton();
-            this.archivedRadio = new System.Windows.Forms.RadioButton();
-            this.markedRadio = new System.Windows.Forms.RadioButton();
-            this.dailyRadio = new System.Windows.Forms.RadioButton();
-            this.sortByNameRadio = new System.Windows.Forms.RadioButton();
-            this.flaggedRadio = new System.Windows.Forms.RadioButton();
-            this.allRadio = new System.Windows.Forms.RadioButton();
+            this.itemNoRadio = new System.Windows.Forms.RadioButton();
+            this.descriptionRadio = new System.Windows.Forms.RadioButton();
+            this.supplierItemNoRadio = new System.Windows.Forms.RadioButton();
+            this.supplierItemRadio = new System.Windows.Forms.RadioButton();
+            this.modelRadio = new System.Windows.Forms.RadioButton();
+            this.brandRadio = new System.Windows.Forms.RadioButton();
+            this.supplierRadio = new System.Windows.Forms.RadioButton();
+            this.labelRadio = new System.Windows.Forms.RadioButton();
             this.memoRadio = new System.Windows.Forms.RadioButton();
             this.orderPanel = new System.Windows.Forms.Panel();
             this.ascendingRadio = new System.Windows.Forms.RadioButton();
@@ -159,13 +159,13 @@ namespace FlashHand
             this.recordGroupBox = new System.Windows.Forms.GroupBox();
             this.categoryCombo = new System.Windows.Forms.ComboBox();
             this.itemCombo = new System.Windows.Forms.ComboBox();
-            this.notesTextBox = new System.Windows.Forms.TextBox();
+            this.codeTextBox = new System.Windows.Forms.TextBox();
             this.titleTextBox = new System.Windows.Forms.TextBox();
             this.companyTextBox = new System.Windows.Forms.TextBox();
-            this.phoneBox = new System.Windows.Forms.TextBox();
-            this.keywordTextBox = new System.Windows.Forms.TextBox();
-            this.toDatePicker = new System.Windows.Forms.DateTimePicker();
             this.phoneTextBox = new System.Windows.Forms.TextBox();
+            this.keywordTextBox = new System.Windows.Forms.TextBox();
+            this.recordDatePicker = new System.Windows.Forms.DateTimePicker();
+            this.mobileTextBox = new System.Windows.Forms.TextBox();
             this.emailTextBox = new System.Windows.Forms.TextBox();
             this.nameTextBox = new System.Windows.Forms.TextBox();
             this.addRecordButton = new System.Windows.Forms.Button();
@@ -226,31 +226,31 @@ namespace FlashHand
             // 
             // treeMenu
             // 
-            this.treeMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.folderRenameItem, this.folderPropertiesItem, this.folderRefreshItem, this.folderMoveItem });
+            this.treeMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.renameMenuItem, this.editItemMenuItem, this.refreshMenuItem, this.deleteMenuItem });
             // 
-            // folderRenameItem
+            // renameMenuItem
             // 
-            this.folderRenameItem.Index = 0;
-            this.folderRenameItem.Text = "&Rename...";
-            this.folderRenameItem.Click += new System.EventHandler(this.OnEditEntryClick);
+            this.renameMenuItem.Index = 0;
+            this.renameMenuItem.Text = "&Rename...";
+            this.renameMenuItem.Click += new System.EventHandler(this.OnRenameClick);
             // 
-            // folderPropertiesItem
+            // editItemMenuItem
             // 
-            this.folderPropertiesItem.Index = 1;
-            this.folderPropertiesItem.Text = "&Edit Item";
-            this.folderPropertiesItem.Click += new System.EventHandler(this.OnCancelEditClick);
+            this.editItemMenuItem.Index = 1;
+            this.editItemMenuItem.Text = "&Edit Item";
+            this.editItemMenuItem.Click += new System.EventHandler(this.OnEditItemClick);
             // 
-            // folderRefreshItem
+            // refreshMenuItem
             // 
-            this.folderRefreshItem.Index = 2;
-            this.folderRefreshItem.Text = "Re&fresh";
-            this.folderRefreshItem.Click += new System.EventHandler(this.OnRefreshClick);
+            this.refreshMenuItem.Index = 2;
+            this.refreshMenuItem.Text = "Re&fresh";
+            this.refreshMenuItem.Click += new System.EventHandler(this.OnRefreshClick);
             // 
-            // folderMoveItem
+            // deleteMenuItem
             // 
-            this.folderMoveItem.Index = 3;
-            this.folderMoveItem.Text = "&Delete...";
-            this.folderMoveItem.Click += new System.EventHandler(this.OnEditGroupClick);
+            this.deleteMenuItem.Index = 3;
+            this.deleteMenuItem.Text = "&Delete...";
+            this.deleteMenuItem.Click += new System.EventHandler(this.OnDeleteClick);
             // 
             // addGroupButton
             // 
@@ -273,18 +273,18 @@ namespace FlashHand
             // itemGroupBox
             // 
             this.itemGroupBox.Controls.Add(this.groupLabel);
-            this.itemGroupBox.Controls.Add(this.addressTextBox);
+            this.itemGroupBox.Controls.Add(this.groupTextBox);
             this.itemGroupBox.Controls.Add(this.itemNoLabel);
-            this.itemGroupBox.Controls.Add(this.bodyTextBox);
+            this.itemGroupBox.Controls.Add(this.itemNoTextBox);
             this.itemGroupBox.Controls.Add(this.dateLabel);
             this.itemGroupBox.Controls.Add(this.datePicker);
             this.itemGroupBox.Controls.Add(this.costLabel);
-            this.itemGroupBox.Controls.Add(this.nameBox);
+            this.itemGroupBox.Controls.Add(this.costPriceTextBox);
             this.itemGroupBox.Controls.Add(this.remarkLabel);
-            this.itemGroupBox.Controls.Add(this.addressBox);
+            this.itemGroupBox.Controls.Add(this.remarkTextBox);
             this.itemGroupBox.Controls.Add(this.newItemButton);
             this.itemGroupBox.Controls.Add(this.editItemButton);
-            this.itemGroupBox.Controls.Add(this.actionButton);
+            this.itemGroupBox.Controls.Add(this.saveButton);
             this.itemGroupBox.Location = new System.Drawing.Point(224, 6);
             this.itemGroupBox.Name = "itemGroupBox";
             this.itemGroupBox.Size = new System.Drawing.Size(440, 204);
@@ -299,13 +299,13 @@ namespace FlashHand
             this.groupLabel.Size = new System.Drawing.Size(90, 20);
             this.groupLabel.Text = "Group:";
             // 
-            // addressTextBox
+            // groupTextBox
             // 
-            this.addressTextBox.Location = new System.Drawing.Point(108, 20);
-            this.addressTextBox.Name = "addressTextBox";
-            this.addressTextBox.ReadOnly = true;
-            this.addressTextBox.Size = new System.Drawing.Size(320, 21);
-            this.addressTextBox.TabIndex = 0;
+            this.groupTextBox.Location = new System.Drawing.Point(108, 20);
+            this.groupTextBox.Name = "groupTextBox";
+            this.groupTextBox.ReadOnly = true;
+            this.groupTextBox.Size = new System.Drawing.Size(320, 21);
+            this.groupTextBox.TabIndex = 0;
             // 
             // itemNoLabel
             // 
@@ -314,13 +314,13 @@ namespace FlashHand
             this.itemNoLabel.Size = new System.Drawing.Size(90, 20);
             this.itemNoLabel.Text = "Item No.:";
             // 
-            // bodyTextBox
+            // itemNoTextBox
             // 
-            this.bodyTextBox.Location = new System.Drawing.Point(108, 48);
-            this.bodyTextBox.Name = "bodyTextBox";
-            this.bodyTextBox.ReadOnly = true;
-            this.bodyTextBox.Size = new System.Drawing.Size(320, 21);
-            this.bodyTextBox.TabIndex = 1;
+            this.itemNoTextBox.Location = new System.Drawing.Point(108, 48);
+            this.itemNoTextBox.Name = "itemNoTextBox";
+            this.itemNoTextBox.ReadOnly = true;
+            this.itemNoTextBox.Size = new System.Drawing.Size(320, 21);
+            this.itemNoTextBox.TabIndex = 1;
             // 
             // dateLabel
             // 
@@ -344,13 +344,13 @@ namespace FlashHand
             this.costLabel.Size = new System.Drawing.Size(90, 20);
             this.costLabel.Text = "Cost Price:";
             // 
-            // nameBox
+            // costPriceTextBox
             // 
-            this.nameBox.Location = new System.Drawing.Point(108, 104);
-            this.nameBox.Name = "nameBox";
-            this.nameBox.ReadOnly = true;
-            this.nameBox.Size = new System.Drawing.Size(320, 21);
-            this.nameBox.TabIndex = 3;
+            this.costPriceTextBox.Location = new System.Drawing.Point(108, 104);
+            this.costPriceTextBox.Name = "costPriceTextBox";
+            this.costPriceTextBox.ReadOnly = true;
+            this.costPriceTextBox.Size = new System.Drawing.Size(320, 21);
+            this.costPriceTextBox.TabIndex = 3;
             // 
             // remarkLabel
             // 
@@ -359,13 +359,13 @@ namespace FlashHand
             this.remarkLabel.Size = new System.Drawing.Size(90, 20);
             this.remarkLabel.Text = "Remark:";
             // 
-            // addressBox
+            // remarkTextBox
             // 
-            this.addressBox.Location = new System.Drawing.Point(108, 132);
-            this.addressBox.Name = "addressBox";
-            this.addressBox.ReadOnly = true;
-            this.addressBox.Size = new System.Drawing.Size(320, 21);
-            this.addressBox.TabIndex = 4;
+            this.remarkTextBox.Location = new System.Drawing.Point(108, 132);
+            this.remarkTextBox.Name = "remarkTextBox";
+            this.remarkTextBox.ReadOnly = true;
+            this.remarkTextBox.Size = new System.Drawing.Size(320, 21);
+            this.remarkTextBox.TabIndex = 4;
             // 
             // newItemButton
             // 
@@ -374,7 +374,7 @@ namespace FlashHand
             this.newItemButton.Size = new System.Drawing.Size(96, 24);
             this.newItemButton.TabIndex = 5;
             this.newItemButton.Text = "New Item";
-            this.newItemButton.Click += new System.EventHandler(this.OnClearClick);
+            this.newItemButton.Click += new System.EventHandler(this.OnNewItemClick);
             // 
             // editItemButton
             // 
@@ -383,28 +383,28 @@ namespace FlashHand
             this.editItemButton.Size = new System.Drawing.Size(96, 24);
             this.editItemButton.TabIndex = 6;
             this.editItemButton.Text = "Edit Item";
-            this.editItemButton.Click += new System.EventHandler(this.OnCancelEditClick);
+            this.editItemButton.Click += new System.EventHandler(this.OnEditItemClick);
             // 
-            // actionButton
+            // saveButton
             // 
-            this.actionButton.Enabled = false;
-            this.actionButton.Location = new System.Drawing.Point(332, 166);
-            this.actionButton.Name = "actionButton";
-            this.actionButton.Size = new System.Drawing.Size(96, 24);
-            this.actionButton.TabIndex = 7;
-            this.actionButton.Text = "Save";
-            this.actionButton.Click += new System.EventHandler(this.OnSaveClick);
+            this.saveButton.Enabled = false;
+            this.saveButton.Location = new System.Drawing.Point(332, 166);
+            this.saveButton.Name = "saveButton";
+            this.saveButton.Size = new System.Drawing.Size(96, 24);
+            this.saveButton.TabIndex = 7;
+            this.saveButton.Text = "Save";
+            this.saveButton.Click += new System.EventHandler(this.OnSaveClick);
             // 
             // figuresGroupBox
             // 
             this.figuresGroupBox.Controls.Add(this.quantityLabel);
-            this.figuresGroupBox.Controls.Add(this.bodyLabel);
+            this.figuresGroupBox.Controls.Add(this.quantityFigureLabel);
             this.figuresGroupBox.Controls.Add(this.valueLabel);
-            this.figuresGroupBox.Controls.Add(this.portCaptionLabel);
+            this.figuresGroupBox.Controls.Add(this.valueFigureLabel);
             this.figuresGroupBox.Controls.Add(this.itemsLabel);
-            this.figuresGroupBox.Controls.Add(this.searchLabel);
+            this.figuresGroupBox.Controls.Add(this.itemsFigureLabel);
             this.figuresGroupBox.Controls.Add(this.totalLabel);
-            this.figuresGroupBox.Controls.Add(this.encryptionCaptionLabel);
+            this.figuresGroupBox.Controls.Add(this.groupValueFigureLabel);
             this.figuresGroupBox.Location = new System.Drawing.Point(676, 6);
             this.figuresGroupBox.Name = "figuresGroupBox";
             this.figuresGroupBox.Size = new System.Drawing.Size(292, 204);
@@ -419,12 +419,12 @@ namespace FlashHand
             this.quantityLabel.Size = new System.Drawing.Size(110, 20);
             this.quantityLabel.Text = "Quantity:";
             // 
-            // bodyLabel
+            // quantityFigureLabel
             // 
-            this.bodyLabel.Location = new System.Drawing.Point(128, 28);
-            this.bodyLabel.Name = "bodyLabel";
-            this.bodyLabel.Size = new System.Drawing.Size(150, 20);
-            this.bodyLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.quantityFigureLabel.Location = new System.Drawing.Point(128, 28);
+            this.quantityFigureLabel.Name = "quantityFigureLabel";
+            this.quantityFigureLabel.Size = new System.Drawing.Size(150, 20);
+            this.quantityFigureLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // valueLabel
             // 
@@ -433,12 +433,12 @@ namespace FlashHand
             this.valueLabel.Size = new System.Drawing.Size(110, 20);
             this.valueLabel.Text = "Value:";
             // 
-            // portCaptionLabel
+            // valueFigureLabel
             // 
-            this.portCaptionLabel.Location = new System.Drawing.Point(128, 64);
-            this.portCaptionLabel.Name = "portCaptionLabel";
-            this.portCaptionLabel.Size = new System.Drawing.Size(150, 20);
-            this.portCaptionLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.valueFigureLabel.Location = new System.Drawing.Point(128, 64);
+            this.valueFigureLabel.Name = "valueFigureLabel";
+            this.valueFigureLabel.Size = new System.Drawing.Size(150, 20);
+            this.valueFigureLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // itemsLabel
             // 
@@ -447,12 +447,12 @@ namespace FlashHand
             this.itemsLabel.Size = new System.Drawing.Size(110, 20);
             this.itemsLabel.Text = "Items:";
             // 
-            // searchLabel
+            // itemsFigureLabel
             // 
-            this.searchLabel.Location = new System.Drawing.Point(128, 100);
-            this.searchLabel.Name = "searchLabel";
-            this.searchLabel.Size = new System.Drawing.Size(150, 20);
-            this.searchLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.itemsFigureLabel.Location = new System.Drawing.Point(128, 100);
+            this.itemsFigureLabel.Name = "itemsFigureLabel";
+            this.itemsFigureLabel.Size = new System.Drawing.Size(150, 20);
+            this.itemsFigureLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // totalLabel
             // 
@@ -461,18 +461,18 @@ namespace FlashHand
             this.totalLabel.Size = new System.Drawing.Size(110, 20);
             this.totalLabel.Text = "Group Value:";
             // 
-            // encryptionCaptionLabel
+            // groupValueFigureLabel
             // 
-            this.encryptionCaptionLabel.Location = new System.Drawing.Point(128, 136);
-            this.encryptionCaptionLabel.Name = "encryptionCaptionLabel";
-            this.encryptionCaptionLabel.Size = new System.Drawing.Size(150, 20);
-            this.encryptionCaptionLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.groupValueFigureLabel.Location = new System.Drawing.Point(128, 136);
+            this.groupValueFigureLabel.Name = "groupValueFigureLabel";
+            this.groupValueFigureLabel.Size = new System.Drawing.Size(150, 20);
+            this.groupValueFigureLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // searchGroupBox
             // 
-            this.searchGroupBox.Controls.Add(this.accountCombo);
-            this.searchGroupBox.Controls.Add(this.folderCombo);
-            this.searchGroupBox.Controls.Add(this.filterTextBox);
+            this.searchGroupBox.Controls.Add(this.category1Combo);
+            this.searchGroupBox.Controls.Add(this.category2Combo);
+            this.searchGroupBox.Controls.Add(this.searchKeywordTextBox);
             this.searchGroupBox.Controls.Add(this.searchButton);
             this.searchGroupBox.Controls.Add(this.fieldGroupBox);
             this.searchGroupBox.Controls.Add(this.orderPanel);
@@ -484,27 +484,27 @@ namespace FlashHand
             this.searchGroupBox.TabStop = false;
             this.searchGroupBox.Text = "Search (Category 1, Category 2, Keyword)";
             // 
-            // accountCombo
+            // category1Combo
             // 
-            this.accountCombo.Location = new System.Drawing.Point(12, 20);
-            this.accountCombo.Name = "accountCombo";
-            this.accountCombo.Size = new System.Drawing.Size(180, 20);
-            this.accountCombo.TabIndex = 0;
-            this.accountCombo.SelectedIndexChanged += new System.EventHandler(this.OnLoadGroupItems);
+            this.category1Combo.Location = new System.Drawing.Point(12, 20);
+            this.category1Combo.Name = "category1Combo";
+            this.category1Combo.Size = new System.Drawing.Size(180, 20);
+            this.category1Combo.TabIndex = 0;
+            this.category1Combo.SelectedIndexChanged += new System.EventHandler(this.OnLoadGroupItems);
             // 
-            // folderCombo
+            // category2Combo
             // 
-            this.folderCombo.Location = new System.Drawing.Point(204, 20);
-            this.folderCombo.Name = "folderCombo";
-            this.folderCombo.Size = new System.Drawing.Size(180, 20);
-            this.folderCombo.TabIndex = 1;
+            this.category2Combo.Location = new System.Drawing.Point(204, 20);
+            this.category2Combo.Name = "category2Combo";
+            this.category2Combo.Size = new System.Drawing.Size(180, 20);
+            this.category2Combo.TabIndex = 1;
             // 
-            // filterTextBox
+            // searchKeywordTextBox
             // 
-            this.filterTextBox.Location = new System.Drawing.Point(396, 20);
-            this.filterTextBox.Name = "filterTextBox";
-            this.filterTextBox.Size = new System.Drawing.Size(228, 21);
-            this.filterTextBox.TabIndex = 2;
+            this.searchKeywordTextBox.Location = new System.Drawing.Point(396, 20);
+            this.searchKeywordTextBox.Name = "searchKeywordTextBox";
+            this.searchKeywordTextBox.Size = new System.Drawing.Size(228, 21);
+            this.searchKeywordTextBox.TabIndex = 2;
             // 
             // searchButton
             // 
@@ -513,18 +513,18 @@ namespace FlashHand
             this.searchButton.Size = new System.Drawing.Size(96, 24);
             this.searchButton.TabIndex = 3;
             this.searchButton.Text = "Search";
-            this.searchButton.Click += new System.EventHandler(this.OnExportClick);
+            this.searchButton.Click += new System.EventHandler(this.OnSearchClick);
             // 
             // fieldGroupBox
             // 
-            this.fieldGroupBox.Controls.Add(this.unreadRadio);
-            this.fieldGroupBox.Controls.Add(this.importantRadio);
-            this.fieldGroupBox.Controls.Add(this.archivedRadio);
-            this.fieldGroupBox.Controls.Add(this.markedRadio);
-            this.fieldGroupBox.Controls.Add(this.dailyRadio);
-            this.fieldGroupBox.Controls.Add(this.sortByNameRadio);
-            this.fieldGroupBox.Controls.Add(this.flaggedRadio);
-            this.fieldGroupBox.Controls.Add(this.allRadio);
+            this.fieldGroupBox.Controls.Add(this.itemNoRadio);
+            this.fieldGroupBox.Controls.Add(this.descriptionRadio);
+            this.fieldGroupBox.Controls.Add(this.supplierItemNoRadio);
+            this.fieldGroupBox.Controls.Add(this.supplierItemRadio);
+            this.fieldGroupBox.Controls.Add(this.modelRadio);
+            this.fieldGroupBox.Controls.Add(this.brandRadio);
+            this.fieldGroupBox.Controls.Add(this.supplierRadio);
+            this.fieldGroupBox.Controls.Add(this.labelRadio);
             this.fieldGroupBox.Controls.Add(this.memoRadio);
             this.fieldGroupBox.Location = new System.Drawing.Point(12, 48);
             this.fieldGroupBox.Name = "fieldGroupBox";
@@ -533,61 +533,61 @@ namespace FlashHand
             this.fieldGroupBox.TabStop = false;
             this.fieldGroupBox.Text = "Keyword matches";
             // 
-            // unreadRadio
+            // itemNoRadio
             // 
-            this.unreadRadio.Location = new System.Drawing.Point(12, 18);
-            this.unreadRadio.Name = "unreadRadio";
-            this.unreadRadio.Size = new System.Drawing.Size(130, 20);
-            this.unreadRadio.Text = "Item No.";
+            this.itemNoRadio.Location = new System.Drawing.Point(12, 18);
+            this.itemNoRadio.Name = "itemNoRadio";
+            this.itemNoRadio.Size = new System.Drawing.Size(130, 20);
+            this.itemNoRadio.Text = "Item No.";
             // 
-            // importantRadio
+            // descriptionRadio
             // 
-            this.importantRadio.Location = new System.Drawing.Point(148, 18);
-            this.importantRadio.Name = "importantRadio";
-            this.importantRadio.Size = new System.Drawing.Size(130, 20);
-            this.importantRadio.Text = "Description";
+            this.descriptionRadio.Location = new System.Drawing.Point(148, 18);
+            this.descriptionRadio.Name = "descriptionRadio";
+            this.descriptionRadio.Size = new System.Drawing.Size(130, 20);
+            this.descriptionRadio.Text = "Description";
             // 
-            // archivedRadio
+            // supplierItemNoRadio
             // 
-            this.archivedRadio.Location = new System.Drawing.Point(284, 18);
-            this.archivedRadio.Name = "archivedRadio";
-            this.archivedRadio.Size = new System.Drawing.Size(130, 20);
-            this.archivedRadio.Text = "Supplier Item No.";
+            this.supplierItemNoRadio.Location = new System.Drawing.Point(284, 18);
+            this.supplierItemNoRadio.Name = "supplierItemNoRadio";
+            this.supplierItemNoRadio.Size = new System.Drawing.Size(130, 20);
+            this.supplierItemNoRadio.Text = "Supplier Item No.";
             // 
-            // markedRadio
+            // supplierItemRadio
             // 
-            this.markedRadio.Location = new System.Drawing.Point(420, 18);
-            this.markedRadio.Name = "markedRadio";
-            this.markedRadio.Size = new System.Drawing.Size(130, 20);
-            this.markedRadio.Text = "Supplier Item";
+            this.supplierItemRadio.Location = new System.Drawing.Point(420, 18);
+            this.supplierItemRadio.Name = "supplierItemRadio";
+            this.supplierItemRadio.Size = new System.Drawing.Size(130, 20);
+            this.supplierItemRadio.Text = "Supplier Item";
             // 
-            // dailyRadio
+            // modelRadio
             // 
-            this.dailyRadio.Location = new System.Drawing.Point(12, 40);
-            this.dailyRadio.Name = "dailyRadio";
-            this.dailyRadio.Size = new System.Drawing.Size(130, 20);
-            this.dailyRadio.Text = "Model";
+            this.modelRadio.Location = new System.Drawing.Point(12, 40);
+            this.modelRadio.Name = "modelRadio";
+            this.modelRadio.Size = new System.Drawing.Size(130, 20);
+            this.modelRadio.Text = "Model";
             // 
-            // sortByNameRadio
+            // brandRadio
             // 
-            this.sortByNameRadio.Location = new System.Drawing.Point(148, 40);
-            this.sortByNameRadio.Name = "sortByNameRadio";
-            this.sortByNameRadio.Size = new System.Drawing.Size(130, 20);
-            this.sortByNameRadio.Text = "Brand";
+            this.brandRadio.Location = new System.Drawing.Point(148, 40);
+            this.brandRadio.Name = "brandRadio";
+            this.brandRadio.Size = new System.Drawing.Size(130, 20);
+            this.brandRadio.Text = "Brand";
             // 
-            // flaggedRadio
+            // supplierRadio
             // 
-            this.flaggedRadio.Location = new System.Drawing.Point(284, 40);
-            this.flaggedRadio.Name = "flaggedRadio";
-            this.flaggedRadio.Size = new System.Drawing.Size(130, 20);
-            this.flaggedRadio.Text = "Supplier";
+            this.supplierRadio.Location = new System.Drawing.Point(284, 40);
+            this.supplierRadio.Name = "supplierRadio";
+            this.supplierRadio.Size = new System.Drawing.Size(130, 20);
+            this.supplierRadio.Text = "Supplier";
             // 
-            // allRadio
+            // labelRadio
             // 
-            this.allRadio.Location = new System.Drawing.Point(420, 40);
-            this.allRadio.Name = "allRadio";
-            this.allRadio.Size = new System.Drawing.Size(130, 20);
-            this.allRadio.Text = "Label";
+            this.labelRadio.Location = new System.Drawing.Point(420, 40);
+            this.labelRadio.Name = "labelRadio";
+            this.labelRadio.Size = new System.Drawing.Size(130, 20);
+            this.labelRadio.Text = "Label";
             // 
             // memoRadio
             // 
@@ -673,13 +673,13 @@ namespace FlashHand
             // 
             this.recordGroupBox.Controls.Add(this.categoryCombo);
             this.recordGroupBox.Controls.Add(this.itemCombo);
-            this.recordGroupBox.Controls.Add(this.notesTextBox);
+            this.recordGroupBox.Controls.Add(this.codeTextBox);
             this.recordGroupBox.Controls.Add(this.titleTextBox);
             this.recordGroupBox.Controls.Add(this.companyTextBox);
-            this.recordGroupBox.Controls.Add(this.phoneBox);
-            this.recordGroupBox.Controls.Add(this.keywordTextBox);
-            this.recordGroupBox.Controls.Add(this.toDatePicker);
             this.recordGroupBox.Controls.Add(this.phoneTextBox);
+            this.recordGroupBox.Controls.Add(this.keywordTextBox);
+            this.recordGroupBox.Controls.Add(this.recordDatePicker);
+            this.recordGroupBox.Controls.Add(this.mobileTextBox);
             this.recordGroupBox.Controls.Add(this.emailTextBox);
             this.recordGroupBox.Controls.Add(this.nameTextBox);
             this.recordGroupBox.Controls.Add(this.addRecordButton);
@@ -709,12 +709,12 @@ namespace FlashHand
             this.itemCombo.Size = new System.Drawing.Size(160, 20);
             this.itemCombo.TabIndex = 1;
             // 
-            // notesTextBox
+            // codeTextBox
             // 
-            this.notesTextBox.Location = new System.Drawing.Point(348, 20);
-            this.notesTextBox.Name = "notesTextBox";
-            this.notesTextBox.Size = new System.Drawing.Size(140, 21);
-            this.notesTextBox.TabIndex = 2;
+            this.codeTextBox.Location = new System.Drawing.Point(348, 20);
+            this.codeTextBox.Name = "codeTextBox";
+            this.codeTextBox.Size = new System.Drawing.Size(140, 21);
+            this.codeTextBox.TabIndex = 2;
             // 
             // titleTextBox
             // 
@@ -730,12 +730,12 @@ namespace FlashHand
             this.companyTextBox.Size = new System.Drawing.Size(140, 21);
             this.companyTextBox.TabIndex = 4;
             // 
-            // phoneBox
+            // phoneTextBox
             // 
-            this.phoneBox.Location = new System.Drawing.Point(792, 20);
-            this.phoneBox.Name = "phoneBox";
-            this.phoneBox.Size = new System.Drawing.Size(152, 21);
-            this.phoneBox.TabIndex = 5;
+            this.phoneTextBox.Location = new System.Drawing.Point(792, 20);
+            this.phoneTextBox.Name = "phoneTextBox";
+            this.phoneTextBox.Size = new System.Drawing.Size(152, 21);
+            this.phoneTextBox.TabIndex = 5;
             // 
             // keywordTextBox
             // 
@@ -744,19 +744,19 @@ namespace FlashHand
             this.keywordTextBox.Size = new System.Drawing.Size(160, 21);
             this.keywordTextBox.TabIndex = 6;
             // 
-            // toDatePicker
+            // recordDatePicker
             // 
-            this.toDatePicker.Location = new System.Drawing.Point(180, 48);
-            this.toDatePicker.Name = "toDatePicker";
-            this.toDatePicker.Size = new System.Drawing.Size(160, 21);
-            this.toDatePicker.TabIndex = 7;
+            this.recordDatePicker.Location = new System.Drawing.Point(180, 48);
+            this.recordDatePicker.Name = "recordDatePicker";
+            this.recordDatePicker.Size = new System.Drawing.Size(160, 21);
+            this.recordDatePicker.TabIndex = 7;
             // 
-            // phoneTextBox
+            // mobileTextBox
             // 
-            this.phoneTextBox.Location = new System.Drawing.Point(348, 48);
-            this.phoneTextBox.Name = "phoneTextBox";
-            this.phoneTextBox.Size = new System.Drawing.Size(140, 21);
-            this.phoneTextBox.TabIndex = 8;
+            this.mobileTextBox.Location = new System.Drawing.Point(348, 48);
+            this.mobileTextBox.Name = "mobileTextBox";
+            this.mobileTextBox.Size = new System.Drawing.Size(140, 21);
+            this.mobileTextBox.TabIndex = 8;
             // 
             // emailTextBox
             // 

@@ -20,10 +20,10 @@ namespace FlashHand
         private string BuildSearchQuery()
         {
             string text;
-            bool flag = false;
-            string category1 = this.accountCombo.Text;
-            string category2 = this.folderCombo.Text;
-            string keyword = this.filterTextBox.Text;
+            bool hasWhere = false;
+            string category1 = this.category1Combo.Text;
+            string category2 = this.category2Combo.Text;
+            string keyword = this.searchKeywordTextBox.Text;
             if (category1 != "")
             {
                 category1 = "'" + category1.Replace("'", "''") + "'";
@@ -38,8 +38,7 @@ namespace FlashHand
             }
             if ((category1 == "") && (category2 == "") && (keyword == ""))
             {
-                string[] queryParts = new string[] { "SELECT     tbItems.IdNumber, tbItems.ItemNumber, tbItems.Desp, tbItems.StockManagement, tbItems.Brand, ", "                      tbItems.Model, tbItems.Category1, tbItems.Category2, tbItems.LocationInStock, tbLabels.Label, ", "                      tbItems.DefaultPrice, tbItems.PriceUnit, tbItems.DefaultCost, tbItems.PrimalCostUnit, tbItems.CarriageCharge, ", "                      tbItems.CarriageUnit, tbItems.PackingGroup, tbItems.MinOrder, tbItems.MinUnit, tbItems.Supplier, ", "                      tbItems.SupplierIdNumber, tbItems.SupplierItemNumber, tbItems.SupplierItemDesp, tbItems.MemoSupplier, tbItems.VatCate, ", "                      tbItems.VatRate, 0 AS qty, 0 AS cost, 0 AS weight, 0 AS profit, 0 AS profitRate ", "FROM         tbItems LEFT OUTER JOIN ", "                      tbLabels ON tbItems.LabelID = tbLabels.LabelID" };
-                text = string.Concat(queryParts);
+                text = "SELECT     tbItems.IdNumber, tbItems.ItemNumber, tbItems.Desp, tbItems.StockManagement, tbItems.Brand, " + "                      tbItems.Model, tbItems.Category1, tbItems.Category2, tbItems.LocationInStock, tbLabels.Label, " + "                      tbItems.DefaultPrice, tbItems.PriceUnit, tbItems.DefaultCost, tbItems.PrimalCostUnit, tbItems.CarriageCharge, " + "                      tbItems.CarriageUnit, tbItems.PackingGroup, tbItems.MinOrder, tbItems.MinUnit, tbItems.Supplier, " + "                      tbItems.SupplierIdNumber, tbItems.SupplierItemNumber, tbItems.SupplierItemDesp, tbItems.MemoSupplier, tbItems.VatCate, " + "                      tbItems.VatRate, 0 AS qty, 0 AS cost, 0 AS weight, 0 AS profit, 0 AS profitRate " + "FROM         tbItems LEFT OUTER JOIN " + "                      tbLabels ON tbItems.LabelID = tbLabels.LabelID";
             }
             else
             {
@@ -47,11 +46,11 @@ namespace FlashHand
                 if (category1 != "")
                 {
                     text = text + " WHERE     tbItems.Category1 = " + category1 + " ";
-                    flag = true;
+                    hasWhere = true;
                 }
                 if (category2 != "")
                 {
-                    if (flag)
+                    if (hasWhere)
                     {
                         text = text + " AND tbItems.Category2 = " + category2 + " ";
                     }
@@ -59,40 +58,40 @@ namespace FlashHand
                     {
                         text = text + " WHERE     tbItems.Category2 = " + category2 + " ";
                     }
-                    flag = true;
+                    hasWhere = true;
                 }
                 if (keyword != "")
                 {
                     string fieldClause;
-                    if (this.unreadRadio.Checked)
+                    if (this.itemNoRadio.Checked)
                     {
                         fieldClause = " tbItems.ItemNumber = ";
                     }
-                    else if (this.importantRadio.Checked)
+                    else if (this.descriptionRadio.Checked)
                     {
                         fieldClause = " tbItems.Desp = ";
                     }
-                    else if (this.archivedRadio.Checked)
+                    else if (this.supplierItemNoRadio.Checked)
                     {
                         fieldClause = " tbItems.SupplierItemNumber = ";
                     }
-                    else if (this.markedRadio.Checked)
+                    else if (this.supplierItemRadio.Checked)
                     {
                         fieldClause = " tbItems.SupplierItemDesp = ";
                     }
-                    else if (this.dailyRadio.Checked)
+                    else if (this.modelRadio.Checked)
                     {
                         fieldClause = " tbItems.Model = ";
                     }
-                    else if (this.sortByNameRadio.Checked)
+                    else if (this.brandRadio.Checked)
                     {
                         fieldClause = " tbItems.Brand = ";
                     }
-                    else if (this.flaggedRadio.Checked)
+                    else if (this.supplierRadio.Checked)
                     {
                         fieldClause = " tbItems.Supplier = ";
                     }
-                    else if (this.allRadio.Checked)
+                    else if (this.labelRadio.Checked)
                     {
                         fieldClause = " tbLabels.Label = ";
                     }
@@ -100,14 +99,13 @@ namespace FlashHand
                     {
                         fieldClause = " tbItems.MemoSupplier = ";
                     }
-                    if (flag)
+                    if (hasWhere)
                     {
                         text = text + " AND" + fieldClause + keyword + " ";
                     }
                     else
                     {
-                        string[] whereParts = new string[] { text, " WHERE", fieldClause, keyword, " " };
-                        text = string.Concat(whereParts);
+                        text = text + " WHERE" + fieldClause + keyword + " ";
                     }
                 }
                 // the sort options change the field of the WHERE clause, not the columns selected
@@ -140,7 +138,7 @@ namespace FlashHand
 
         private string[] ReadRecordFields()
         {
-            return new string[] { this.categoryCombo.Text.Trim(), this.itemCombo.Text.Trim(), this.notesTextBox.Text.Trim(), this.titleTextBox.Text.Trim(), this.companyTextBox.Text.Trim(), this.phoneBox.Text.Trim(), this.keywordTextBox.Text.Trim(), this.toDatePicker.Text.Trim(), this.phoneTextBox.Text.Trim(), this.emailTextBox.Text.Trim(), this.nameTextBox.Text.Trim() };
+            return new string[] { this.categoryCombo.Text.Trim(), this.itemCombo.Text.Trim(), this.codeTextBox.Text.Trim(), this.titleTextBox.Text.Trim(), this.companyTextBox.Text.Trim(), this.phoneTextBox.Text.Trim(), this.keywordTextBox.Text.Trim(), this.recordDatePicker.Text.Trim(), this.mobileTextBox.Text.Trim(), this.emailTextBox.Text.Trim(), this.nameTextBox.Text.Trim() };
         }
 
         private void OnAddClick(object sender, EventArgs e)
@@ -170,30 +168,30 @@ namespace FlashHand
             passwordForm.ShowDialog();
         }
 
-        private void OnClearClick(object sender, EventArgs e)
+        private void OnNewItemClick(object sender, EventArgs e)
         {
             this.SetEditingEnabled(false);
-            this.nameBox.Text = "";
-            this.bodyTextBox.Text = "";
-            this.addressTextBox.ReadOnly = true;
-            this.userName = "Add";
+            this.costPriceTextBox.Text = "";
+            this.itemNoTextBox.Text = "";
+            this.groupTextBox.ReadOnly = true;
+            this.editMode = "Add";
         }
 
-        private void OnCancelEditClick(object sender, EventArgs e)
+        private void OnEditItemClick(object sender, EventArgs e)
         {
             this.SetEditingEnabled(false);
-            this.addressTextBox.ReadOnly = true;
-            this.bodyTextBox.ReadOnly = true;
-            this.userName = "Edit";
+            this.groupTextBox.ReadOnly = true;
+            this.itemNoTextBox.ReadOnly = true;
+            this.editMode = "Edit";
         }
 
-        private void OnEditGroupClick(object sender, EventArgs e)
+        private void OnDeleteClick(object sender, EventArgs e)
         {
             if (this.categoryTree.SelectedNode.Parent != null)
             {
-                string label = this.categoryTree.SelectedNode.Parent.Text;
-                string childText = this.categoryTree.SelectedNode.Text;
-                SoftwareRemoveForm childForm = new SoftwareRemoveForm(2, label, childText);
+                string group = this.categoryTree.SelectedNode.Parent.Text;
+                string item = this.categoryTree.SelectedNode.Text;
+                SoftwareRemoveForm childForm = new SoftwareRemoveForm(2, group, item);
                 childForm.Owner = this;
                 childForm.ShowDialog();
                 this.recordList.Items.Clear();
@@ -208,13 +206,13 @@ namespace FlashHand
             }
         }
 
-        private void OnEditEntryClick(object sender, EventArgs e)
+        private void OnRenameClick(object sender, EventArgs e)
         {
             if (this.categoryTree.SelectedNode.Parent != null)
             {
-                string label = this.categoryTree.SelectedNode.Parent.Text;
-                string childText = this.categoryTree.SelectedNode.Text;
-                SoftwareEditorForm childEditor = new SoftwareEditorForm(3, label, childText);
+                string group = this.categoryTree.SelectedNode.Parent.Text;
+                string item = this.categoryTree.SelectedNode.Text;
+                SoftwareEditorForm childEditor = new SoftwareEditorForm(3, group, item);
                 childEditor.Owner = this;
                 childEditor.ShowDialog();
             }
@@ -229,31 +227,31 @@ namespace FlashHand
 
         private void OnTreeMouseUp(object sender, MouseEventArgs e)
         {
-            if (this.actionButton.Enabled)
+            if (this.saveButton.Enabled)
             {
-                this.actionButton.Enabled = false;
+                this.saveButton.Enabled = false;
                 this.SetEditingEnabled(true);
             }
             if (this.categoryTree.SelectedNode == null)
             {
-                this.folderRenameItem.Enabled = false;
-                this.folderPropertiesItem.Enabled = false;
-                this.folderRefreshItem.Enabled = false;
-                this.folderMoveItem.Enabled = false;
+                this.renameMenuItem.Enabled = false;
+                this.editItemMenuItem.Enabled = false;
+                this.refreshMenuItem.Enabled = false;
+                this.deleteMenuItem.Enabled = false;
             }
             else
             {
-                this.folderRenameItem.Enabled = true;
-                this.folderPropertiesItem.Enabled = true;
-                this.folderRefreshItem.Enabled = true;
-                this.folderMoveItem.Enabled = true;
+                this.renameMenuItem.Enabled = true;
+                this.editItemMenuItem.Enabled = true;
+                this.refreshMenuItem.Enabled = true;
+                this.deleteMenuItem.Enabled = true;
                 if (this.categoryTree.SelectedNode.Parent == null)
                 {
-                    this.folderPropertiesItem.Enabled = false;
+                    this.editItemMenuItem.Enabled = false;
                 }
                 else
                 {
-                    this.folderPropertiesItem.Enabled = true;
+                    this.editItemMenuItem.Enabled = true;
                 }
             }
         }
@@ -262,60 +260,60 @@ namespace FlashHand
         {
             try
             {
-                this.bodyTextBox.Text = "";
-                this.nameBox.Text = "";
-                this.addressBox.Text = "";
+                this.itemNoTextBox.Text = "";
+                this.costPriceTextBox.Text = "";
+                this.remarkTextBox.Text = "";
                 this.datePicker.Text = "";
                 if (this.categoryTree.SelectedNode != null)
                 {
                     if (this.categoryTree.SelectedNode.Parent == null)
                     {
-                        this.addressTextBox.Text = this.categoryTree.SelectedNode.Text;
+                        this.groupTextBox.Text = this.categoryTree.SelectedNode.Text;
                         int itemCount = 0;
                         this.dataStore.GetInt(this.categoryTree.SelectedNode.Text, ref itemCount);
-                        this.bodyLabel.Text = "0 Ѻ";
-                        this.portCaptionLabel.Text = "0 Ѻ";
-                        this.searchLabel.Text = itemCount + "   ";
-                        this.encryptionCaptionLabel.Text = this.CalculateTotal(this.categoryTree.SelectedNode.Text) + "  ";
+                        this.quantityFigureLabel.Text = "0 Ѻ";
+                        this.valueFigureLabel.Text = "0 Ѻ";
+                        this.itemsFigureLabel.Text = itemCount + "   ";
+                        this.groupValueFigureLabel.Text = this.CalculateTotal(this.categoryTree.SelectedNode.Text) + "  ";
                         return;
                     }
-                    this.addressTextBox.Text = this.categoryTree.SelectedNode.Parent.Text;
-                    this.bodyTextBox.Text = this.categoryTree.SelectedNode.Text;
+                    this.groupTextBox.Text = this.categoryTree.SelectedNode.Parent.Text;
+                    this.itemNoTextBox.Text = this.categoryTree.SelectedNode.Text;
                     string[] fields = new string[3];
-                    if (this.dataStore.ReadRecordInto(Base64Helper.EncodeBase64(this.addressTextBox.Text), Base64Helper.EncodeBase64(this.bodyTextBox.Text), ref fields))
+                    if (this.dataStore.ReadRecordInto(Base64Helper.EncodeBase64(this.groupTextBox.Text), Base64Helper.EncodeBase64(this.itemNoTextBox.Text), ref fields))
                     {
                         this.datePicker.Text = Base64Helper.DecodeBase64(fields[0]);
-                        this.nameBox.Text = Base64Helper.DecodeBase64(fields[1]);
-                        this.addressBox.Text = Base64Helper.DecodeBase64(fields[2]);
+                        this.costPriceTextBox.Text = Base64Helper.DecodeBase64(fields[1]);
+                        this.remarkTextBox.Text = Base64Helper.DecodeBase64(fields[2]);
                     }
                     int quantity = 0;
                     int itemCount2 = 0;
                     this.dataStore.GetIntPair(this.categoryTree.SelectedNode.Parent.Text, this.categoryTree.SelectedNode.Text, ref quantity, ref itemCount2);
-                    this.bodyLabel.Text = quantity + "   ";
-                    this.portCaptionLabel.Text = (quantity * float.Parse(this.nameBox.Text)) + "   ";
-                    this.searchLabel.Text = itemCount2 + "   ";
-                    this.encryptionCaptionLabel.Text = this.CalculateTotal(this.categoryTree.SelectedNode.Parent.Text) + "       ";
+                    this.quantityFigureLabel.Text = quantity + "   ";
+                    this.valueFigureLabel.Text = (quantity * float.Parse(this.costPriceTextBox.Text)) + "   ";
+                    this.itemsFigureLabel.Text = itemCount2 + "   ";
+                    this.groupValueFigureLabel.Text = this.CalculateTotal(this.categoryTree.SelectedNode.Parent.Text) + "       ";
                 }
             }
             catch
             {
-                this.bodyLabel.Text = "0 Ѻ";
-                this.portCaptionLabel.Text = "0 Ѻ";
-                this.searchLabel.Text = "0  ";
-                this.encryptionCaptionLabel.Text = "0 Ø   ";
+                this.quantityFigureLabel.Text = "0 Ѻ";
+                this.valueFigureLabel.Text = "0 Ѻ";
+                this.itemsFigureLabel.Text = "0  ";
+                this.groupValueFigureLabel.Text = "0 Ø   ";
             }
         }
 
         private void OnLoadGroupItems(object sender, EventArgs e)
         {
-            this.folderCombo.Items.Clear();
-            this.folderCombo.Items.Add("");
-            string[] entries = this.dataStore.GetAllValuesFor(Base64Helper.EncodeBase64(this.accountCombo.Text)).Split(new char[] { '|' });
+            this.category2Combo.Items.Clear();
+            this.category2Combo.Items.Add("");
+            string[] entries = this.dataStore.GetAllValuesFor(Base64Helper.EncodeBase64(this.category1Combo.Text)).Split(new char[] { '|' });
             for (int i = 0; i < entries.Length; i++)
             {
                 if (entries[i] != "")
                 {
-                    this.folderCombo.Items.Add(Base64Helper.DecodeBase64(entries[i]));
+                    this.category2Combo.Items.Add(Base64Helper.DecodeBase64(entries[i]));
                 }
             }
         }
@@ -341,19 +339,19 @@ namespace FlashHand
                 {
                     this.categoryCombo.Text = this.recordList.FocusedItem.SubItems[0].Text;
                     this.itemCombo.Text = this.recordList.FocusedItem.SubItems[1].Text;
-                    this.notesTextBox.Text = this.recordList.FocusedItem.SubItems[2].Text;
+                    this.codeTextBox.Text = this.recordList.FocusedItem.SubItems[2].Text;
                     this.titleTextBox.Text = this.recordList.FocusedItem.SubItems[3].Text;
                     this.companyTextBox.Text = this.recordList.FocusedItem.SubItems[4].Text;
-                    this.phoneBox.Text = this.recordList.FocusedItem.SubItems[5].Text;
+                    this.phoneTextBox.Text = this.recordList.FocusedItem.SubItems[5].Text;
                     this.keywordTextBox.Text = this.recordList.FocusedItem.SubItems[6].Text;
-                    this.toDatePicker.Text = this.recordList.FocusedItem.SubItems[7].Text;
-                    this.phoneTextBox.Text = this.recordList.FocusedItem.SubItems[8].Text;
+                    this.recordDatePicker.Text = this.recordList.FocusedItem.SubItems[7].Text;
+                    this.mobileTextBox.Text = this.recordList.FocusedItem.SubItems[8].Text;
                     this.emailTextBox.Text = this.recordList.FocusedItem.SubItems[9].Text;
                     this.nameTextBox.Text = this.recordList.FocusedItem.SubItems[10].Text;
                     this.deleteButton.Enabled = true;
                     this.currentValues[0] = this.categoryCombo.Text;
                     this.currentValues[1] = this.itemCombo.Text;
-                    this.currentValues[2] = this.notesTextBox.Text;
+                    this.currentValues[2] = this.codeTextBox.Text;
                 }
                 catch
                 {
@@ -364,30 +362,30 @@ namespace FlashHand
         private void OnSaveClick(object sender, EventArgs e)
         {
             string[] record = new string[5];
-            if (this.bodyTextBox.Text == "")
+            if (this.itemNoTextBox.Text == "")
             {
                 MessageBox.Show("Item No. must Specify!", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                this.bodyTextBox.Focus();
+                this.itemNoTextBox.Focus();
             }
-            else if (!Information.IsNumeric(this.nameBox.Text))
+            else if (!Information.IsNumeric(this.costPriceTextBox.Text))
             {
                 MessageBox.Show("Cost Price must be Numeric!", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                this.nameBox.Focus();
+                this.costPriceTextBox.Focus();
             }
             else
             {
-                record[0] = Base64Helper.EncodeBase64(this.addressTextBox.Text.Trim());
-                record[1] = Base64Helper.EncodeBase64(this.bodyTextBox.Text.Trim());
+                record[0] = Base64Helper.EncodeBase64(this.groupTextBox.Text.Trim());
+                record[1] = Base64Helper.EncodeBase64(this.itemNoTextBox.Text.Trim());
                 record[2] = Base64Helper.EncodeBase64(this.datePicker.Text.Trim());
-                record[3] = Base64Helper.EncodeBase64(this.nameBox.Text.Trim());
-                record[4] = Base64Helper.EncodeBase64(this.addressBox.Text);
-                if (this.userName == "Add")
+                record[3] = Base64Helper.EncodeBase64(this.costPriceTextBox.Text.Trim());
+                record[4] = Base64Helper.EncodeBase64(this.remarkTextBox.Text);
+                if (this.editMode == "Add")
                 {
                     if (this.dataStore.RecordExistsWith(record[0], record[1]))
                     {
                         MessageBox.Show("Already Exist Item in Store!", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        this.bodyTextBox.Focus();
-                        this.bodyTextBox.SelectAll();
+                        this.itemNoTextBox.Focus();
+                        this.itemNoTextBox.SelectAll();
                     }
                     else if (this.dataStore.InsertRecord(record))
                     {
@@ -410,8 +408,8 @@ namespace FlashHand
                 else if (!this.dataStore.RecordExistsWith(record[0], record[1]))
                 {
                     MessageBox.Show("No Exist Item in Store!", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    this.bodyTextBox.Focus();
-                    this.bodyTextBox.SelectAll();
+                    this.itemNoTextBox.Focus();
+                    this.itemNoTextBox.SelectAll();
                 }
                 else if (this.dataStore.InsertRotatedRecord(record))
                 {
@@ -425,7 +423,7 @@ namespace FlashHand
             }
         }
 
-        private void OnExportClick(object sender, EventArgs e)
+        private void OnSearchClick(object sender, EventArgs e)
         {
             this.recordList.Items.Clear();
             string sql = this.BuildSearchQuery();
@@ -442,9 +440,9 @@ namespace FlashHand
         public void RefreshCategoryTree()
         {
             this.categoryTree.Nodes.Clear();
-            this.accountCombo.Items.Clear();
+            this.category1Combo.Items.Clear();
             this.categoryCombo.Items.Clear();
-            this.accountCombo.Items.Add("");
+            this.category1Combo.Items.Add("");
             string[] groups = this.dataStore.GetAllValues().Split(new char[] { '|' });
             for (int i = 0; i < groups.Length; i++)
             {
@@ -452,7 +450,7 @@ namespace FlashHand
                 {
                     string group = Base64Helper.DecodeBase64(groups[i]);
                     TreeNode node = this.categoryTree.Nodes.Add(group);
-                    this.accountCombo.Items.Add(group);
+                    this.category1Combo.Items.Add(group);
                     this.categoryCombo.Items.Add(group);
                     string[] items = this.dataStore.GetAllValuesFor(groups[i]).Split(new char[] { '|' });
                     for (int j = 0; j < items.Length; j++)
@@ -470,12 +468,12 @@ namespace FlashHand
         {
             this.newItemButton.Enabled = enabled;
             this.editItemButton.Enabled = enabled;
-            this.actionButton.Enabled = !enabled;
-            this.addressTextBox.ReadOnly = enabled;
-            this.bodyTextBox.ReadOnly = enabled;
+            this.saveButton.Enabled = !enabled;
+            this.groupTextBox.ReadOnly = enabled;
+            this.itemNoTextBox.ReadOnly = enabled;
             this.datePicker.Enabled = !enabled;
-            this.nameBox.ReadOnly = enabled;
-            this.addressBox.ReadOnly = enabled;
+            this.costPriceTextBox.ReadOnly = enabled;
+            this.remarkTextBox.ReadOnly = enabled;
         }
 
         private float CalculateTotal(string group)

@@ -26,9 +26,9 @@ namespace FlashHand.Tests
 
         private string Query(string category1, string category2, string keyword)
         {
-            Forms.Get<ComboBox>(this.form, "accountCombo").Text = category1;
-            Forms.Get<ComboBox>(this.form, "folderCombo").Text = category2;
-            Forms.Get<TextBox>(this.form, "filterTextBox").Text = keyword;
+            Forms.Get<ComboBox>(this.form, "category1Combo").Text = category1;
+            Forms.Get<ComboBox>(this.form, "category2Combo").Text = category2;
+            Forms.Get<TextBox>(this.form, "searchKeywordTextBox").Text = keyword;
             return (string)Forms.Call(this.form, "BuildSearchQuery");
         }
 
@@ -43,12 +43,12 @@ namespace FlashHand.Tests
         }
 
         [Theory]
-        [InlineData("unreadRadio", true, true, " WHERE tbItems.Category1 = 'o''k' ")]
-        [InlineData("unreadRadio", false, false, " WHERE tbItems.ItemNumber = 'o''k' ")]
-        [InlineData("importantRadio", true, false, " WHERE tbItems.Category2 = 'o''k' ")]
-        [InlineData("archivedRadio", false, true, " WHERE tbItems.Supplier = 'o''k' ")]
-        [InlineData("dailyRadio", false, false, " WHERE tbItems.Model = 'o''k' ")]
-        [InlineData("allRadio", false, false, " WHERE tbLabels.Label = 'o''k' ")]
+        [InlineData("itemNoRadio", true, true, " WHERE tbItems.Category1 = 'o''k' ")]
+        [InlineData("itemNoRadio", false, false, " WHERE tbItems.ItemNumber = 'o''k' ")]
+        [InlineData("descriptionRadio", true, false, " WHERE tbItems.Category2 = 'o''k' ")]
+        [InlineData("supplierItemNoRadio", false, true, " WHERE tbItems.Supplier = 'o''k' ")]
+        [InlineData("modelRadio", false, false, " WHERE tbItems.Model = 'o''k' ")]
+        [InlineData("labelRadio", false, false, " WHERE tbLabels.Label = 'o''k' ")]
         [InlineData("memoRadio", false, false, " WHERE tbItems.MemoSupplier = 'o''k' ")]
         public void SearchQueryMatchesTheKeywordInTheChosenField(string radio, bool descending, bool weekly, string where)
         {
@@ -64,8 +64,8 @@ namespace FlashHand.Tests
         {
             Assert.Equal(new[] { "MessageBoxForm||Item No. must Specify!" },
                 Forms.Dialogs(() => Forms.Call(this.form, "OnSaveClick", null, EventArgs.Empty)));
-            Forms.Get<TextBox>(this.form, "bodyTextBox").Text = "A-100";
-            Forms.Get<TextBox>(this.form, "nameBox").Text = "twelve";
+            Forms.Get<TextBox>(this.form, "itemNoTextBox").Text = "A-100";
+            Forms.Get<TextBox>(this.form, "costPriceTextBox").Text = "twelve";
             Assert.Equal(new[] { "MessageBoxForm||Cost Price must be Numeric!" },
                 Forms.Dialogs(() => Forms.Call(this.form, "OnSaveClick", null, EventArgs.Empty)));
         }
@@ -99,8 +99,8 @@ namespace FlashHand.Tests
             list.FocusedItem = list.Items[1];
             Forms.Call(this.form, "OnEntrySelected", null, EventArgs.Empty);
             Assert.Equal("Paint", Forms.Get<ComboBox>(this.form, "categoryCombo").Text);
-            Assert.Equal("R-2", Forms.Get<TextBox>(this.form, "notesTextBox").Text);
-            Assert.Equal(new DateTime(2026, 3, 4), Forms.Get<DateTimePicker>(this.form, "toDatePicker").Value.Date);
+            Assert.Equal("R-2", Forms.Get<TextBox>(this.form, "codeTextBox").Text);
+            Assert.Equal(new DateTime(2026, 3, 4), Forms.Get<DateTimePicker>(this.form, "recordDatePicker").Value.Date);
             Assert.Equal("b@x.example", Forms.Get<TextBox>(this.form, "emailTextBox").Text);
             Assert.Equal("Ben", Forms.Get<TextBox>(this.form, "nameTextBox").Text);
             Assert.True(Forms.Get<Button>(this.form, "deleteButton").Enabled);
@@ -114,32 +114,32 @@ namespace FlashHand.Tests
             TreeNode group = tree.Nodes.Add("Tools");
             tree.SelectedNode = group.Nodes.Add("Hammer");
             Forms.Call(this.form, "OnTreeMouseUp", null, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
-            foreach (string item in new[] { "folderRenameItem", "folderPropertiesItem", "folderRefreshItem", "folderMoveItem" })
+            foreach (string item in new[] { "renameMenuItem", "editItemMenuItem", "refreshMenuItem", "deleteMenuItem" })
                 Assert.True(Forms.Get<MenuItem>(this.form, item).Enabled, item);
 
             tree.SelectedNode = group;
             Forms.Call(this.form, "OnTreeMouseUp", null, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
-            Assert.False(Forms.Get<MenuItem>(this.form, "folderPropertiesItem").Enabled);
-            Assert.True(Forms.Get<MenuItem>(this.form, "folderRenameItem").Enabled);
+            Assert.False(Forms.Get<MenuItem>(this.form, "editItemMenuItem").Enabled);
+            Assert.True(Forms.Get<MenuItem>(this.form, "renameMenuItem").Enabled);
         }
 
         [Fact]
         public void NewAndEditItemOpenTheFieldsThatTheyMayChangeUntilTheTreeIsClicked()
         {
-            Forms.Call(this.form, "OnClearClick", null, EventArgs.Empty);
-            Assert.Equal("Add", Forms.Get<string>(this.form, "userName"));
-            Assert.True(Forms.Get<Button>(this.form, "actionButton").Enabled);
-            Assert.False(Forms.Get<TextBox>(this.form, "bodyTextBox").ReadOnly);
-            Assert.True(Forms.Get<TextBox>(this.form, "addressTextBox").ReadOnly);
+            Forms.Call(this.form, "OnNewItemClick", null, EventArgs.Empty);
+            Assert.Equal("Add", Forms.Get<string>(this.form, "editMode"));
+            Assert.True(Forms.Get<Button>(this.form, "saveButton").Enabled);
+            Assert.False(Forms.Get<TextBox>(this.form, "itemNoTextBox").ReadOnly);
+            Assert.True(Forms.Get<TextBox>(this.form, "groupTextBox").ReadOnly);
 
-            Forms.Call(this.form, "OnCancelEditClick", null, EventArgs.Empty);
-            Assert.Equal("Edit", Forms.Get<string>(this.form, "userName"));
-            Assert.True(Forms.Get<TextBox>(this.form, "bodyTextBox").ReadOnly);
-            Assert.False(Forms.Get<TextBox>(this.form, "nameBox").ReadOnly);
+            Forms.Call(this.form, "OnEditItemClick", null, EventArgs.Empty);
+            Assert.Equal("Edit", Forms.Get<string>(this.form, "editMode"));
+            Assert.True(Forms.Get<TextBox>(this.form, "itemNoTextBox").ReadOnly);
+            Assert.False(Forms.Get<TextBox>(this.form, "costPriceTextBox").ReadOnly);
 
             Forms.Call(this.form, "OnTreeMouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-            Assert.False(Forms.Get<Button>(this.form, "actionButton").Enabled);
-            Assert.True(Forms.Get<TextBox>(this.form, "nameBox").ReadOnly);
+            Assert.False(Forms.Get<Button>(this.form, "saveButton").Enabled);
+            Assert.True(Forms.Get<TextBox>(this.form, "costPriceTextBox").ReadOnly);
         }
     }
 }
