@@ -14,14 +14,14 @@ namespace FlashHand.Mail
 		private string[] account;
 		private string[] strTo;
 		private string[] code;
-		private string[] roobt;
+		private string[] names;
 		private string subject;
 		private string content;
 		private string buttonText;
 		private Label lMailState;
 		private ListView lvMail;
 		private ProgressBar pbMail;
-		private Button bClose;
+		private Button bSend;
 
 		/// <summary>
 		/// Reads the SMTP account that AccountSettingsForm saves: e-mail|name|account|password
@@ -43,18 +43,18 @@ namespace FlashHand.Mail
 			return false;
 		}
 
-		public void InitializeBatch(string[] sTo, string[] scode, string[] sroobt, int nIndex, string sSubject, string sContent,
+		public void InitializeBatch(string[] sTo, string[] scode, string[] sNames, int nIndex, string sSubject, string sContent,
 			ref Label lState, ref ListView lvLog, ref ProgressBar pbProgress, ref Button bSend)
 		{
 			strTo = sTo;
 			code = scode;
-			roobt = sroobt;
+			names = sNames;
 			subject = sSubject;
 			content = sContent;
 			lMailState = lState;
 			lvMail = lvLog;
 			pbMail = pbProgress;
-			bClose = bSend;
+			this.bSend = bSend;
 			buttonText = bSend.Text;
 		}
 
@@ -64,7 +64,7 @@ namespace FlashHand.Mail
 			int count = strTo.Length - 1;
 			try
 			{
-				bClose.Invoke((MethodInvoker)delegate { pbMail.Maximum = count; pbMail.Value = 0; });
+				bSend.Invoke((MethodInvoker)delegate { pbMail.Maximum = count; pbMail.Value = 0; });
 				for (int i = 0; i < count; i++)
 				{
 					SmtpMailer mailer = new SmtpMailer();
@@ -74,9 +74,9 @@ namespace FlashHand.Mail
 					mailer.LoginUser = account[2];
 					mailer.LoginPassword = account[3];
 					mailer.MailTo = strTo[i];
-					mailer.MailToName = roobt[i];
+					mailer.MailToName = names[i];
 					mailer.MailTitle = subject;
-					mailer.MailBody = roobt[i] + "\r\n\r\n" + content + "\r\n\r\n" + code[i];
+					mailer.MailBody = names[i] + "\r\n\r\n" + content + "\r\n\r\n" + code[i];
 					string state = "失败";
 					if (mailer.Connect())
 					{
@@ -85,8 +85,8 @@ namespace FlashHand.Mail
 						state = "成功";
 					}
 					int sent = i + 1;
-					string[] row = new string[] { state, roobt[i], strTo[i] };
-					bClose.Invoke((MethodInvoker)delegate
+					string[] row = new string[] { state, names[i], strTo[i] };
+					bSend.Invoke((MethodInvoker)delegate
 					{
 						lvMail.Items.Add(new ListViewItem(row));
 						pbMail.Value = sent;
@@ -97,7 +97,7 @@ namespace FlashHand.Mail
 			catch (ThreadInterruptedException)
 			{
 			}
-			bClose.Invoke((MethodInvoker)delegate { bClose.Text = buttonText; });
+			bSend.Invoke((MethodInvoker)delegate { bSend.Text = buttonText; });
 		}
 	}
 }

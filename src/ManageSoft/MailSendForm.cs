@@ -13,13 +13,13 @@ namespace FlashHand.ManageSoft
 	{
 		private string[] strTo;
 		private string[] code;
-		private string[] roobt;
+		private string[] names;
 		private string strSoft;
 		private System.Threading.Thread mailSenderThread;
 		private Mail.BulkMailForm mailSender;
 		private Data.OleDbDatabase db;
-		private System.Windows.Forms.Button b_MMS;
-		private System.Windows.Forms.Button bClose;
+		private System.Windows.Forms.Button bManageMailSend;
+		private System.Windows.Forms.Button bSend;
 		private System.Windows.Forms.Label lMailState;
 		private System.Windows.Forms.ProgressBar pbMail;
 		private System.Windows.Forms.Label label2;
@@ -40,7 +40,7 @@ namespace FlashHand.ManageSoft
 		/// <summary>
 		/// 用于邮件群发的类 MailSendForm 构造函数
 		/// </summary>
-		public MailSendForm(string sTo, string scode, string sroobt, string sSoft, ref System.Windows.Forms.Button bManageMailSend)
+		public MailSendForm(string sTo, string scode, string sNames, string sSoft, ref System.Windows.Forms.Button bManageMailSend)
 		{
 			long profTimeMain185 = XenoCode.User.Profile.Profile.OnEntry(185);
 			db = new Data.OleDbDatabase();
@@ -52,8 +52,8 @@ namespace FlashHand.ManageSoft
 
 			strTo = sTo.Split('|');
 			code = scode.Split('|');
-			roobt = sroobt.Split('|');
-			b_MMS = bManageMailSend;
+			names = sNames.Split('|');
+			this.bManageMailSend = bManageMailSend;
 			lMailState.Text = "独立发送 共计" + (strTo.Length-1);
 			strSoft=sSoft;
 			string str = db.GetTrimmedValueByCode(FlashHand.Data.StringDecryptor.Decrypt("==",1921117293));
@@ -84,7 +84,7 @@ namespace FlashHand.ManageSoft
 		private void InitializeComponent()
 		{
 			long profTimeMain187 = XenoCode.User.Profile.Profile.OnEntry(187);
-			this.bClose = new System.Windows.Forms.Button();
+			this.bSend = new System.Windows.Forms.Button();
 			this.lMailState = new System.Windows.Forms.Label();
 			this.pbMail = new System.Windows.Forms.ProgressBar();
 			this.label2 = new System.Windows.Forms.Label();
@@ -102,14 +102,14 @@ namespace FlashHand.ManageSoft
 			this.bSet = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			// 
-			// bClose
+			// bSend
 			// 
-			this.bClose.Location = new System.Drawing.Point(488, 355);
-			this.bClose.Name = "bClose";
-			this.bClose.Size = new System.Drawing.Size(104, 23);
-			this.bClose.TabIndex = 205;
-			this.bClose.Text = "开始发送(&E)";
-			this.bClose.Click += new System.EventHandler(this.bClose_Click);
+			this.bSend.Location = new System.Drawing.Point(488, 355);
+			this.bSend.Name = "bSend";
+			this.bSend.Size = new System.Drawing.Size(104, 23);
+			this.bSend.TabIndex = 205;
+			this.bSend.Text = "开始发送(&E)";
+			this.bSend.Click += new System.EventHandler(this.bSend_Click);
 			// 
 			// lMailState
 			// 
@@ -254,7 +254,7 @@ namespace FlashHand.ManageSoft
 			this.Controls.Add(this.label4);
 			this.Controls.Add(this.label3);
 			this.Controls.Add(this.cbSubject);
-			this.Controls.Add(this.bClose);
+			this.Controls.Add(this.bSend);
 			this.Controls.Add(this.lMailState);
 			this.Controls.Add(this.pbMail);
 			this.Controls.Add(this.label2);
@@ -295,10 +295,10 @@ namespace FlashHand.ManageSoft
 					}
 				}
 		}
-		private void bClose_Click(object sender, System.EventArgs e)
+		private void bSend_Click(object sender, System.EventArgs e)
 		{
 			long profTimeMain189 = XenoCode.User.Profile.Profile.OnEntry(189);
-			if (this.bClose.Text==FlashHand.Data.StringDecryptor.Decrypt("==",1308710110))
+			if (this.bSend.Text==FlashHand.Data.StringDecryptor.Decrypt("==",1308710110))
 			{
 				try
 				{
@@ -306,7 +306,7 @@ namespace FlashHand.ManageSoft
 					mailSender = null;
 				}
 				catch {}
-				bClose.Text = FlashHand.Data.StringDecryptor.Decrypt("==",1178335850);
+				bSend.Text = FlashHand.Data.StringDecryptor.Decrypt("==",1178335850);
 				lMailState.Text = FlashHand.Data.StringDecryptor.Decrypt("==",1180807373);				
 			}
 			else if (this.cbSubject.Text.Trim().Equals("") || this.tbContent.Text.Trim().Equals(""))
@@ -318,8 +318,8 @@ namespace FlashHand.ManageSoft
 				{
 					int nIndex;
 					nIndex = cbSubject.Text==strSoft+FlashHand.Data.StringDecryptor.Decrypt("==",2089421925)?0:1;
-					mailSender.InitializeBatch(strTo,code,roobt,nIndex,cbSubject.Text,tbContent.Text,ref lMailState,ref lvMail,ref pbMail,ref bClose);					
-					bClose.Text = FlashHand.Data.StringDecryptor.Decrypt("==",1977498882);
+					mailSender.InitializeBatch(strTo,code,names,nIndex,cbSubject.Text,tbContent.Text,ref lMailState,ref lvMail,ref pbMail,ref bSend);					
+					bSend.Text = FlashHand.Data.StringDecryptor.Decrypt("==",1977498882);
 					mailSenderThread = new Thread(new ThreadStart(mailSender.StartMergedSending));
 					mailSenderThread.Start();					
 				}
@@ -334,7 +334,7 @@ namespace FlashHand.ManageSoft
 		private void MailSend_Closed(object sender, System.EventArgs e)
 		{
 			long profTimeMain190 = XenoCode.User.Profile.Profile.OnEntry(190);
-			b_MMS.Enabled = true;
+			bManageMailSend.Enabled = true;
 			db.Disconnect();
 			XenoCode.User.Profile.Profile.OnExit(profTimeMain190);
 		}
