@@ -5,6 +5,6 @@ namespace FlashHand
     public class LookupTables
     {
         // Element names of the settings file to their slots; SettingsFile.ReadFields fills it once.
-        public static Hashtable HandleTable;
+        public static Hashtable ElementSlots;
     }
 }

@@ -46,7 +46,7 @@ namespace FlashHand
             long profiler = Profile.OnEntry(150);
         
             
-            if (LookupTables.HandleTable == null)
+            if (LookupTables.ElementSlots == null)
             {
                 Hashtable tmpHash = new Hashtable(130, 0.5F);
                 tmpHash.Add(String.Intern(StringDecryptor.Decrypt("Company", 1585603111)), 0);
@@ -114,7 +114,7 @@ namespace FlashHand
                 tmpHash.Add(String.Intern(StringDecryptor.Decrypt("Companyno", 1925573450)), 62);
                 tmpHash.Add(String.Intern(StringDecryptor.Decrypt("Taxno", 1718881852)), 63);
                 tmpHash.Add(String.Intern(StringDecryptor.Decrypt("Samecompany_rep", 1809941231)), 64);
-                LookupTables.HandleTable = tmpHash;
+                LookupTables.ElementSlots = tmpHash;
             }
            
             String[] rtnAry = new String[72];
@@ -136,7 +136,7 @@ namespace FlashHand
                             Object o = nodeName;
                             if (o != null)
                             {
-                                o = LookupTables.HandleTable[o];
+                                o = LookupTables.ElementSlots[o];
                             
                                 if (o != null)
                                 {
@@ -552,9 +552,8 @@ namespace FlashHand
 					xr.Close();
 			}
 			
-			String[] outputs=rtnAry;
             Profile.OnExit(profiler);
-            return(outputs);
+            return(rtnAry);
         }
 
       
@@ -708,9 +707,8 @@ namespace FlashHand
                     xw.Close();
                 b = false;
             }
-            bool outputb=b;
             Profile.OnExit(profiler);
-            return(outputb);
+            return(b);
         }
         #endregion
 
