@@ -40,14 +40,14 @@ namespace FlashHand.Password
 			base.Dispose(disposing);
 		}
 
-		private void frmpwd_Click(object sender, EventArgs e)
+		private void btnCancel_Click(object sender, EventArgs e)
 		{
 			base.Close();
 		}
 
-		private void frmpwd_OK_OnClick(object sender, EventArgs e)
+		private void btnOK_Click(object sender, EventArgs e)
 		{
-			this.IsAddPassword();
+			this.ChangePassword();
 		}
 
 		private void InitializeComponent()
@@ -119,13 +119,13 @@ namespace FlashHand.Password
 			this.btnOK.Size = new Size(0x65, 0x18);
 			this.btnOK.TabIndex = 1;
 			this.btnOK.Text = "确定添加";
-			this.btnOK.Click += new EventHandler(this.frmpwd_OK_OnClick);
+			this.btnOK.Click += new EventHandler(this.btnOK_Click);
 			this.btnCancel.Location = new Point(20, 0x95);
 			this.btnCancel.Name = "btnChancel";
 			this.btnCancel.Size = new Size(0x65, 0x18);
 			this.btnCancel.TabIndex = 2;
 			this.btnCancel.Text = "取消修改";
-			this.btnCancel.Click += new EventHandler(this.frmpwd_Click);
+			this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
 			this.AutoScaleBaseSize = new Size(6, 14);
 			base.ClientSize = new Size(460, 0xb9);
 			base.Controls.Add(this.btnCancel);
@@ -142,7 +142,7 @@ namespace FlashHand.Password
 			base.ResumeLayout(false);
 		}
 
-		private void IsAddPassword()
+		private void ChangePassword()
 		{
 			if (this.enpwdstr != Base64Helper.EncodeBase64(this.txtOrigPwd.Text))
 			{
@@ -167,7 +167,7 @@ namespace FlashHand.Password
 		{
 			if (e.KeyChar == '\r')
 			{
-				this.IsAddPassword();
+				this.ChangePassword();
 			}
 		}
 	}
