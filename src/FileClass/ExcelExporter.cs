@@ -11,9 +11,9 @@ namespace FlashHand.FileClass
 		private ListView listView;
 		private Button outputButton;
 		private StatusBarPanel statusPanel;
-		public ExcelExporter(string filenme,string sType,ListView lvRegList,ref Button outButton,ref StatusBarPanel sbpInfo)
+		public ExcelExporter(string filename,string sType,ListView lvRegList,ref Button outButton,ref StatusBarPanel sbpInfo)
 		{
-			fileName=filenme;
+			fileName=filename;
 			exportType=sType;
 			listView=lvRegList;
 			outputButton=outButton;
