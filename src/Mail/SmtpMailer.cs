@@ -300,7 +300,7 @@ namespace FlashHand.Mail
 
 			try
 			{
-				if(orgLen>75)
+				if(orgLen>yAvailable)
 				{
 					if((orgLen/yAvailable*yAvailable)<orgLen)
 						xCycles=orgLen/yAvailable+1;
@@ -329,7 +329,6 @@ namespace FlashHand.Mail
 			int readByte;
 
 			lineString = null;
-			lineByte=new Byte[1024];
 			readByte = networkStream.Read(lineByte,0,lineByte.Length);
 			if(readByte>0)
 				lineString = System.Text.Encoding.Default.GetString(lineByte,0,readByte);
