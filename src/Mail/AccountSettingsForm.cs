@@ -502,13 +502,13 @@ namespace FlashHand.Mail
 			if(!CheckForValidation())
 				return;
 
-            string f = string.Format("{0}|{1}|{2}|{3}", 
+            string smtpAccount = string.Format("{0}|{1}|{2}|{3}", 
                 tboxSmtpEmail.Text,
                 tboxSmtpName.Text,
                 tboxSmtpAccount.Text,
                 tboxSmtpPW.Text
             );
-            string s = string.Format("{0}|{1}|{2}|{3}",
+            string pop3Account = string.Format("{0}|{1}|{2}|{3}",
                 tboxPop3Email.Text,
                 tboxPop3Name.Text,
                 tboxPop3ID.Text,
@@ -516,8 +516,8 @@ namespace FlashHand.Mail
             );
 
             // SMTP, POP3 계정 정보를 인코딩하여 입력 함
-			if (ds.ExecuteFormattedPair(Base64Helper.EncodeBase64(f), "SMTPACCOUNT") &&
-				ds.ExecuteFormattedPair(Base64Helper.EncodeBase64(s), "POP3ACCOUNT"))
+			if (ds.ExecuteFormattedPair(Base64Helper.EncodeBase64(smtpAccount), "SMTPACCOUNT") &&
+				ds.ExecuteFormattedPair(Base64Helper.EncodeBase64(pop3Account), "POP3ACCOUNT"))
 			{
 				MessageBox.Show(StringDecryptor.Decrypt("", 2000579132), StringDecryptor.Decrypt("", 777484351), MessageBoxButtons.OK, MessageBoxIcon.Information);
 				this.Close();
@@ -612,15 +612,15 @@ namespace FlashHand.Mail
 
 		private void AccountSettingsForm_Load(object sender, System.EventArgs e)
 		{
-			string a = ds.GetTrimmedValue("SMTPACCOUNTTYPE");
-			string b = ds.GetTrimmedValue("POP3PORTTYPE");
-			string c = ds.GetTrimmedValue("POP3PROTOCOL");
-			if (a == "") a = "email@gmail.com";
-			if (b == "") b = "110";
-			if (c == "") c = "POP3(110)";
-			cboxPop3Ports.Text = b;
-			cboxSmtpAddressType.Text = a;
-			cboxSmtpPorts.Text = c;
+			string accountType = ds.GetTrimmedValue("SMTPACCOUNTTYPE");
+			string pop3Port = ds.GetTrimmedValue("POP3PORTTYPE");
+			string protocol = ds.GetTrimmedValue("POP3PROTOCOL");
+			if (accountType == "") accountType = "email@gmail.com";
+			if (pop3Port == "") pop3Port = "110";
+			if (protocol == "") protocol = "POP3(110)";
+			cboxPop3Ports.Text = pop3Port;
+			cboxSmtpAddressType.Text = accountType;
+			cboxSmtpPorts.Text = protocol;
 		}
 
         /// <summary>
